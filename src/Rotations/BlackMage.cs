@@ -387,10 +387,10 @@ namespace MelmeVan.Rotations
         {
             if (ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds < 2000 && ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds > 0 && (MovementManager.IsMoving || !((Character)Core.Me).HasTarget))
             {
-                bool oldStacks = ActionResourceManager.BlackMage.UmbralStacks > 0 ? AstralFire : UmbralIce;
+                bool oldStacks = ActionResourceManager.BlackMage.UmbralStacks > 0;
                 if (await MySpells.Transpose.Cast(null, 0))
                 {
-                    return await Coroutine.Wait(3000, () => oldStacks);
+                    return await Coroutine.Wait(3000, () => oldStacks ? AstralFire : UmbralIce);
                 }
             }
             if(((Character)Core.Me).ClassLevel >= 72)

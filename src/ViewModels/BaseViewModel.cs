@@ -1,6 +1,3 @@
-using CommonBehaviors.Actions;
-using Styx;
-using Styx.CommonBot;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;

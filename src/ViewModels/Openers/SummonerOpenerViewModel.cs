@@ -18,7 +18,6 @@ using Newtonsoft.Json.Linq;
 using MelmeVan.Commands;
 using MelmeVan.Models;
 using MelmeVan.Utilities;
-using MelmeVan.Properties;
 using Action = MelmeVan.Models.Action;
 
 namespace MelmeVan.ViewModels.Openers
@@ -101,6 +100,7 @@ namespace MelmeVan.ViewModels.Openers
                 {
                     return;
                 }
+                _guiOpenerList = value;
                 this.RaisePropertyChanged(new PropertyChangedEventArgs(nameof(Save)));
                 this.RaisePropertyChanged(new PropertyChangedEventArgs(nameof(Add)));
                 this.RaisePropertyChanged(new PropertyChangedEventArgs(nameof(Remove)));

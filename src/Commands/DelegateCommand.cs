@@ -1,0 +1,41 @@
+/*
+ * The ICommands the settings window's buttons bind to: each runs the method it was built with,
+ * DelegateCommand<T> handing it the command's parameter. They can always execute.
+ */
+using System;
+using System.Windows.Input;
+
+namespace MelmeVan.Commands
+{
+    public class DelegateCommand : ICommand
+    {
+        private readonly Action _execute;
+
+        public DelegateCommand(Action execute)
+        {
+            _execute = execute;
+        }
+
+        public event EventHandler CanExecuteChanged { add { } remove { } }
+
+        public bool CanExecute(object parameter) => true;
+
+        public void Execute(object parameter) => _execute();
+    }
+
+    public class DelegateCommand<T> : ICommand
+    {
+        private readonly Action<T> _execute;
+
+        public DelegateCommand(Action<T> execute)
+        {
+            _execute = execute;
+        }
+
+        public event EventHandler CanExecuteChanged { add { } remove { } }
+
+        public bool CanExecute(object parameter) => true;
+
+        public void Execute(object parameter) => _execute((T)parameter);
+    }
+}
