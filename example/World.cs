@@ -117,8 +117,7 @@ namespace MelmeVan.Example
             object list = job == ClassJobType.Astrologian ? new AstrologianSpells() :
                           job == ClassJobType.BlackMage ? new BlackMageSpells() :
                           job == ClassJobType.BlueMage ? (object)new BlueMageSpells() : new GunbreakerSpells();
-            var spells = list.GetType().GetProperties().Select(p => p.GetValue(list)).OfType<Spell>()
-                .Concat(new RoleSpells().GetType().GetProperties().Select(p => p.GetValue(new RoleSpells())).OfType<Spell>());
+            var spells = SpellsOf(list).Concat(SpellsOf(new RoleSpells()));
             DataManager.SpellCache = new Dictionary<uint, SpellData>();
             foreach (Spell spell in spells)
             {
@@ -136,6 +135,8 @@ namespace MelmeVan.Example
             }
             ActionManager.LearnedSpells = new HashSet<uint>(DataManager.SpellCache.Keys);
         }
+
+        private static IEnumerable<Spell> SpellsOf(object list) => list.GetType().GetProperties().Select(p => p.GetValue(list)).OfType<Spell>();
 
         /// <summary>
         /// Runs the routine's behaviours once and returns the actions used in that tick. The pull
