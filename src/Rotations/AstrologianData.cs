@@ -48,9 +48,9 @@ namespace MelmeVan.Rotations
         /// </summary>
         private static int AoECount => !Zero.Settings.CustomAoE ? 3 : Zero.Settings.CustomAoECount;
 
-        private static bool StopDamage => (AstrologianSettings.StopDamage && Player.CurrentManaPercent <= AstrologianSettings.StopDamagePct) || !AstrologianSettings.StopDamage;
+        private static bool StopDamage => AstrologianSettings.StopDamage && Player.CurrentManaPercent <= AstrologianSettings.StopDamagePct;
 
-        private static bool StopDots => (AstrologianSettings.StopDots && Player.CurrentManaPercent <= AstrologianSettings.StopDotsPct) || !AstrologianSettings.StopDots;
+        private static bool StopDots => AstrologianSettings.StopDots && Player.CurrentManaPercent <= AstrologianSettings.StopDotsPct;
 
         /// <summary>
         /// False only when Arcana is None.

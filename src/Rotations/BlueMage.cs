@@ -191,7 +191,7 @@ namespace MelmeVan.Rotations
         /// </summary>
         private async Task<bool> Glower()
         {
-            if (BlueMageSettings.WaterCannon)
+            if (BlueMageSettings.Glower)
             {
                 if (await MySpells.Glower.Cast())
                 {
@@ -255,7 +255,7 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> PeculiarLight()
         {
-            if (BlueMageSettings.PeculiarLight && Helpers.HasAura(Core.Player.CurrentTarget, "Peculiar Light"))
+            if (BlueMageSettings.PeculiarLight && !Helpers.HasAura(Core.Player.CurrentTarget, "Peculiar Light"))
             {
                 if (await MySpells.PeculiarLight.Cast())
                 {
@@ -315,7 +315,7 @@ namespace MelmeVan.Rotations
         {
             if (BlueMageSettings.TheLook)
             {
-                if (await MySpells.AquaBreath.Cast())
+                if (await MySpells.TheLook.Cast())
                 {
                     return true;
                 }
@@ -390,7 +390,7 @@ namespace MelmeVan.Rotations
             {
                 int power = Zero.Settings.CustomAoECount;
             }
-            if (BlueMageSettings.MindBlast)
+            if (BlueMageSettings.TonzeWeight)
             {
                 if (await MySpells.TonzeWeight.Cast())
                 {

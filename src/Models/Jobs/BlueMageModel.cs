@@ -31,6 +31,8 @@ namespace MelmeVan.Models.Jobs
         private bool level5Petrify;
         private bool mountainBuster;
         private bool mindBlast;
+        private bool glower;
+        private bool tonzeWeight;
         private bool highVoltage;
         private bool flyingFrenzy;
         private bool plaincracker;
@@ -110,6 +112,14 @@ namespace MelmeVan.Models.Jobs
         [Setting]
         [DefaultValue(true)]
         public bool MindBlast { get { return mindBlast; } set { if (mindBlast == value) { return; } mindBlast = value; NotifyPropertyChanged(() => MindBlast); } }
+
+        [Setting]
+        [DefaultValue(true)]
+        public bool Glower { get { return glower; } set { if (glower == value) { return; } glower = value; NotifyPropertyChanged(() => Glower); } }
+
+        [Setting]
+        [DefaultValue(true)]
+        public bool TonzeWeight { get { return tonzeWeight; } set { if (tonzeWeight == value) { return; } tonzeWeight = value; NotifyPropertyChanged(() => TonzeWeight); } }
 
         [Setting]
         [DefaultValue(true)]

@@ -22,6 +22,7 @@ namespace MelmeVan.Spells.Main
         public Spell BloodDrain { get; } = new Spell(11395, "Blood Drain");
         public Spell Needles { get; } = new Spell(11397, "1000 Needles");
         public Spell DrillCannons { get; } = new Spell(11398, "Drill Cannons");
+        public Spell TheLook { get; } = new Spell(11399, "The Look");
         public Spell SharpenedKnife { get; } = new Spell(11400, "Sharpened Knife");
         public Spell FlameThrower { get; } = new Spell(11402, "Flame Thrower");
         public Spell Glower { get; } = new Spell(11404, "Glower");

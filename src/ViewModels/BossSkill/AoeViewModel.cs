@@ -244,13 +244,18 @@ public class AoeViewModel : INotifyPropertyChanged
         // runs on cancel and rewrites the unchanged list.
         if (dialog.ShowDialog() == DialogResult.OK && dialog.FileName.Trim() != string.Empty)
         {
-            // Emptied before the file is read, so imported entries replace the current ones rather
-            // than append. Adding them one by one keeps the same collection instance that views
-            // are bound to.
-            this.AoeDamageList.Clear();
-
+            // Emptied once the file has been read as a list, so imported entries replace the
+            // current ones rather than append, and a file that fails to load leaves them as they
+            // are. Adding them one by one keeps the same collection instance that views are bound to.
             using var reader = new StreamReader(dialog.FileName);
-            foreach (var result in JsonConvert.DeserializeObject<ThreadSafeObservableCollection<BossSpellInfo>>(reader.ReadToEnd()))
+            var imported = JsonConvert.DeserializeObject<ThreadSafeObservableCollection<BossSpellInfo>>(reader.ReadToEnd());
+            if (imported == null)
+            {
+                return;
+            }
+
+            this.AoeDamageList.Clear();
+            foreach (var result in imported)
             {
                 this.AoeDamageList.Add(result);
             }

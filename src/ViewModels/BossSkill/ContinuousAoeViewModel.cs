@@ -244,12 +244,18 @@ public class ContinuousAoeViewModel : INotifyPropertyChanged
         // runs either way.
         if (dialog.ShowDialog() == DialogResult.OK && dialog.FileName.Trim() != string.Empty)
         {
-            // Clearing before reading makes import a full replacement. The entries are re-added
-            // into the existing instance, so bound views stay attached to it.
-            this.ContinuousAoeDamageList.Clear();
-
+            // Clearing once the file has been read as a list makes import a full replacement, and a
+            // file that fails to load leaves the list as it is. The entries are re-added into the
+            // existing instance, so bound views stay attached to it.
             using var reader = new StreamReader(dialog.FileName);
-            foreach (var result in JsonConvert.DeserializeObject<ThreadSafeObservableCollection<BossSpellInfo>>(reader.ReadToEnd()))
+            var imported = JsonConvert.DeserializeObject<ThreadSafeObservableCollection<BossSpellInfo>>(reader.ReadToEnd());
+            if (imported == null)
+            {
+                return;
+            }
+
+            this.ContinuousAoeDamageList.Clear();
+            foreach (var result in imported)
             {
                 this.ContinuousAoeDamageList.Add(result);
             }

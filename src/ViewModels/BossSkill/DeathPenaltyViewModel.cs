@@ -239,12 +239,18 @@ public class DeathPenaltyViewModel : INotifyPropertyChanged
         // after the block runs even on cancel.
         if (dialog.ShowDialog() == DialogResult.OK && dialog.FileName.Trim() != string.Empty)
         {
-            // Clearing first makes the import a replacement rather than an append. Entries are
-            // added back into the same instance, so views bound to it keep working.
-            this.BigDamagelist.Clear();
-
+            // Clearing after the file has been read as a list makes the import a replacement rather
+            // than an append, and a file that fails to load changes nothing. Entries are added back
+            // into the same instance, so views bound to it keep working.
             using var reader = new StreamReader(dialog.FileName);
-            foreach (var result in JsonConvert.DeserializeObject<ThreadSafeObservableCollection<BossSpellInfo>>(reader.ReadToEnd()))
+            var imported = JsonConvert.DeserializeObject<ThreadSafeObservableCollection<BossSpellInfo>>(reader.ReadToEnd());
+            if (imported == null)
+            {
+                return;
+            }
+
+            this.BigDamagelist.Clear();
+            foreach (var result in imported)
             {
                 this.BigDamagelist.Add(result);
             }

@@ -137,7 +137,6 @@ namespace MelmeVan.ViewModels.BossSkill
 
         void SpellImport()
         {
-            MustHealList.Clear();
             OpenFileDialog open = new OpenFileDialog { CheckFileExists = true }; //this is the target file.
             if (open.ShowDialog() == DialogResult.OK)
             {
@@ -147,6 +146,8 @@ namespace MelmeVan.ViewModels.BossSkill
                     {
                         var json = r.ReadToEnd();
                         var items = JsonConvert.DeserializeObject<ThreadSafeObservableCollection<BossSpellInfo>>(json);
+                        if (items == null) return;
+                        MustHealList.Clear();
                         foreach (BossSpellInfo s in items)
                             MustHealList.Add(s);
                     }

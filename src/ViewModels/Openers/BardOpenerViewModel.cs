@@ -228,7 +228,6 @@ namespace MelmeVan.ViewModels.Openers
 
         private void OpenerImport()
         {
-            GuiOpenerList.Clear();
             OpenFileDialog opf = new OpenFileDialog();
             opf.CheckFileExists = true;
             // The file is read only when the dialog returns OK and the chosen name is not blank.
@@ -238,6 +237,12 @@ namespace MelmeVan.ViewModels.Openers
                 using (StreamReader reader = new StreamReader(opf.FileName))
                 {
                     var opener = JsonConvert.DeserializeObject<ThreadSafeObservableCollection<OpenerSpellInfo>>(reader.ReadToEnd());
+                    if (opener == null)
+                    {
+                        return;
+                    }
+
+                    GuiOpenerList.Clear();
                     foreach (var t in opener)
                     {
                         GuiOpenerList.Add(t);

@@ -224,7 +224,6 @@ namespace MelmeVan.ViewModels.Openers
 
         private void OpenerImport()
         {
-            GuiOpenerList.Clear();
             OpenFileDialog opf = new OpenFileDialog();
             opf.CheckFileExists = true;
             // Only an OK result with a non-blank file name leads to a read. The imported entries
@@ -234,6 +233,12 @@ namespace MelmeVan.ViewModels.Openers
                 using (StreamReader reader = new StreamReader(opf.FileName))
                 {
                     var opener = JsonConvert.DeserializeObject<ThreadSafeObservableCollection<OpenerSpellInfo>>(reader.ReadToEnd());
+                    if (opener == null)
+                    {
+                        return;
+                    }
+
+                    GuiOpenerList.Clear();
                     foreach (var t in opener)
                     {
                         GuiOpenerList.Add(t);

@@ -219,9 +219,6 @@ namespace MelmeVan.ViewModels.Openers
 
         private void OpenerImport()
         {
-            // The list is emptied before the dialog opens. If the dialog is cancelled, the list
-            // stays empty and the SaveOpener call at the end stores that empty list.
-            GuiOpenerList.Clear();
             var openFileDialog = new OpenFileDialog
             {
                 CheckFileExists = true
@@ -232,6 +229,12 @@ namespace MelmeVan.ViewModels.Openers
                 using (var reader = new StreamReader(openFileDialog.FileName))
                 {
                     var opener = JsonConvert.DeserializeObject<ThreadSafeObservableCollection<OpenerSpellInfo>>(reader.ReadToEnd());
+                    if (opener == null)
+                    {
+                        return;
+                    }
+
+                    GuiOpenerList.Clear();
                     // Imported entries are appended in file order, so they fully replace the old
                     // contents.
                     foreach (var spell in opener)

@@ -235,9 +235,6 @@ namespace MelmeVan.ViewModels.Openers
 
         private void OpenerImport()
         {
-            // Clearing happens before the dialog, so a cancelled import still leaves the list
-            // empty, and that empty list is saved below.
-            GuiOpenerList.Clear();
             var openFileDialog = new OpenFileDialog
             {
                 CheckFileExists = true
@@ -248,6 +245,12 @@ namespace MelmeVan.ViewModels.Openers
                 using (var reader = new StreamReader(openFileDialog.FileName))
                 {
                     var opener = JsonConvert.DeserializeObject<ThreadSafeObservableCollection<OpenerSpellInfo>>(reader.ReadToEnd());
+                    if (opener == null)
+                    {
+                        return;
+                    }
+
+                    GuiOpenerList.Clear();
                     // Entries are added one by one in the order they appear in the chosen file.
                     foreach (var spell in opener)
                     {

@@ -201,8 +201,6 @@ namespace MelmeVan.ViewModels.Openers
 
         private void OpenerImport()
         {
-            GuiOpenerList.Clear();
-
             var dialog = new System.Windows.Forms.OpenFileDialog {CheckFileExists = true};
 
             if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK &&
@@ -210,7 +208,14 @@ namespace MelmeVan.ViewModels.Openers
             {
                 using (StreamReader reader = new StreamReader(dialog.FileName))
                 {
-                    foreach (OpenerSpellInfo spellInfo in JsonConvert.DeserializeObject<ThreadSafeObservableCollection<OpenerSpellInfo>>(reader.ReadToEnd()))
+                    var opener = JsonConvert.DeserializeObject<ThreadSafeObservableCollection<OpenerSpellInfo>>(reader.ReadToEnd());
+                    if (opener == null)
+                    {
+                        return;
+                    }
+
+                    GuiOpenerList.Clear();
+                    foreach (OpenerSpellInfo spellInfo in opener)
                     {
                         GuiOpenerList.Add(spellInfo);
                     }
