@@ -95,18 +95,10 @@ public class ListTests
         finally { timer.Dispose(); }
     }
 
+    public static IEnumerable<object[]> EditorNames => Editors.Keys.Select(name => new object[] { name });
+
     [Theory]
-    [InlineData("BossSkill/Aoe")]
-    [InlineData("BossSkill/ContinuousAoe")]
-    [InlineData("BossSkill/DeathPenalty")]
-    [InlineData("BossSkill/MustHeal")]
-    [InlineData("BossSkill/Repels")]
-    [InlineData("Openers/BardOpener")]
-    [InlineData("Openers/DarkKnightOpener")]
-    [InlineData("Openers/MachinistOpener")]
-    [InlineData("Openers/NinjaOpener")]
-    [InlineData("Openers/SamuraiOpener")]
-    [InlineData("Openers/SummonerOpener")]
+    [MemberData(nameof(EditorNames))]
     public void ImportKeepsTheListWhenCancelledOrTheFileIsNoListAndReplacesItOtherwise(string editor)
     {
         World.Set(ClassJobType.Gunbreaker);
