@@ -1,4 +1,4 @@
-/* Issue 9: the mode hotkeys the routine registers, switching and saving the modes. */
+/* The mode hotkeys the routine registers, switching and saving the modes. */
 using System;
 using System.IO;
 using System.Linq;

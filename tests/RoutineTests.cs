@@ -1,4 +1,4 @@
-/* Issue 6: the routine Zero run as the host runs it, per job, its job switch and its companion helpers. */
+/* The routine Zero run as the host runs it, per job, its job switch and its companion helpers. */
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-/* Issue 4: the rules the rotations rest on: Spell.Cast, the party lists, aura checks, enemy and friend counts, items. */
+/* The rules the rotations rest on: Spell.Cast, the party lists, aura checks, enemy and friend counts, items. */
 using System.Collections.Generic;
 using System.Linq;
 using Clio.Utilities;
