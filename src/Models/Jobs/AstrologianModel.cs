@@ -47,7 +47,6 @@ namespace MelmeVan.Models.Jobs
             // option should copy it exactly and pass its own PropertyChangedArgs member.
             set
             {
-                AstrologianModel astrologianModel = this;
                 // The equality guard makes repeated assignment harmless: writing the current value
                 // returns here, so a bound control that writes back what it just read raises no
                 // second event.
@@ -58,10 +57,9 @@ namespace MelmeVan.Models.Jobs
                 // The field is written before the notification, so a handler that reads StopDamage
                 // while handling the event already sees the new value.
                 this.stopDamage = value;
-                // The local holds the same reference as this, so the event is raised on this
-                // object. Passing a member for a different property would announce a change to the
-                // wrong name.
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StopDamage);
+                // Passing a member for a different property would announce a change to the wrong
+                // name.
+                OnPropertyChanged(PropertyChangedArgs.StopDamage);
             }
         }
 
@@ -82,13 +80,12 @@ namespace MelmeVan.Models.Jobs
             {
                 // Worked case: with the field at 30, assigning 30 returns at the guard and raises
                 // nothing; assigning 25 stores 25 and raises exactly one notification.
-                AstrologianModel astrologianModel = this;
                 if (this.stopDamagePct == value)
                 {
                     return;
                 }
                 this.stopDamagePct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StopDamagePct);
+                OnPropertyChanged(PropertyChangedArgs.StopDamagePct);
             }
         }
 
@@ -107,13 +104,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.stopDots == value)
                 {
                     return;
                 }
                 this.stopDots = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StopDots);
+                OnPropertyChanged(PropertyChangedArgs.StopDots);
             }
         }
 
@@ -134,13 +130,12 @@ namespace MelmeVan.Models.Jobs
             // only its own notification, not one for StopDots.
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.stopDotsPct == value)
                 {
                     return;
                 }
                 this.stopDotsPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StopDotsPct);
+                OnPropertyChanged(PropertyChangedArgs.StopDotsPct);
             }
         }
         #endregion
@@ -161,13 +156,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.earthlyStar == value)
                 {
                     return;
                 }
                 this.earthlyStar = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.EarthlyStar);
+                OnPropertyChanged(PropertyChangedArgs.EarthlyStar);
             }
         }
 
@@ -185,13 +179,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.stellarDetonation == value)
                 {
                     return;
                 }
                 this.stellarDetonation = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StellarDetonation);
+                OnPropertyChanged(PropertyChangedArgs.StellarDetonation);
             }
         }
 
@@ -210,13 +203,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.stellarDetonationPct == value)
                 {
                     return;
                 }
                 this.stellarDetonationPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StellarDetonationPct);
+                OnPropertyChanged(PropertyChangedArgs.StellarDetonationPct);
             }
         }
 
@@ -234,13 +226,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.divination == value)
                 {
                     return;
                 }
                 this.divination = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.Divination);
+                OnPropertyChanged(PropertyChangedArgs.Divination);
             }
         }
 
@@ -260,13 +251,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.lightspeed == value)
                 {
                     return;
                 }
                 this.lightspeed = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.Lightspeed);
+                OnPropertyChanged(PropertyChangedArgs.Lightspeed);
             }
         }
 
@@ -285,7 +275,6 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 // Worked case: with the count at 2, assigning 3 stores 3 and raises
                 // LightspeedCount once; assigning 3 again returns here.
                 if (this.lightspeedCount == value)
@@ -293,7 +282,7 @@ namespace MelmeVan.Models.Jobs
                     return;
                 }
                 this.lightspeedCount = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.LightspeedCount);
+                OnPropertyChanged(PropertyChangedArgs.LightspeedCount);
             }
         }
 
@@ -312,13 +301,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.lightspeedPct == value)
                 {
                     return;
                 }
                 this.lightspeedPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.LightspeedPct);
+                OnPropertyChanged(PropertyChangedArgs.LightspeedPct);
             }
         }
 
@@ -337,13 +325,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.neutralSect == value)
                 {
                     return;
                 }
                 this.neutralSect = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.NeutralSect);
+                OnPropertyChanged(PropertyChangedArgs.NeutralSect);
             }
         }
 
@@ -362,13 +349,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.neutralSectCount == value)
                 {
                     return;
                 }
                 this.neutralSectCount = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.NeutralSectCount);
+                OnPropertyChanged(PropertyChangedArgs.NeutralSectCount);
             }
         }
 
@@ -386,13 +372,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.neutralSectPct == value)
                 {
                     return;
                 }
                 this.neutralSectPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.NeutralSectPct);
+                OnPropertyChanged(PropertyChangedArgs.NeutralSectPct);
             }
         }
 
@@ -410,13 +395,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.synastry == value)
                 {
                     return;
                 }
                 this.synastry = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.Synastry);
+                OnPropertyChanged(PropertyChangedArgs.Synastry);
             }
         }
 
@@ -435,13 +419,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.synastryPct == value)
                 {
                     return;
                 }
                 this.synastryPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.SynastryPct);
+                OnPropertyChanged(PropertyChangedArgs.SynastryPct);
             }
         }
 
@@ -460,13 +443,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.interruptDamage == value)
                 {
                     return;
                 }
                 this.interruptDamage = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.InterruptDamage);
+                OnPropertyChanged(PropertyChangedArgs.InterruptDamage);
             }
         }
 
@@ -484,13 +466,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.interruptOverheal == value)
                 {
                     return;
                 }
                 this.interruptOverheal = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.InterruptOverheal);
+                OnPropertyChanged(PropertyChangedArgs.InterruptOverheal);
             }
         }
 
@@ -508,13 +489,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.aspBenefic == value)
                 {
                     return;
                 }
                 this.aspBenefic = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.AspBenefic);
+                OnPropertyChanged(PropertyChangedArgs.AspBenefic);
             }
         }
 
@@ -533,13 +513,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.aspBeneficPct == value)
                 {
                     return;
                 }
                 this.aspBeneficPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.AspBeneficPct);
+                OnPropertyChanged(PropertyChangedArgs.AspBeneficPct);
             }
         }
 
@@ -558,13 +537,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.benefic == value)
                 {
                     return;
                 }
                 this.benefic = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.Benefic);
+                OnPropertyChanged(PropertyChangedArgs.Benefic);
             }
         }
 
@@ -583,13 +561,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.beneficPct == value)
                 {
                     return;
                 }
                 this.beneficPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.BeneficPct);
+                OnPropertyChanged(PropertyChangedArgs.BeneficPct);
             }
         }
 
@@ -607,13 +584,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.beneficII == value)
                 {
                     return;
                 }
                 this.beneficII = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.BeneficII);
+                OnPropertyChanged(PropertyChangedArgs.BeneficII);
             }
         }
 
@@ -631,13 +607,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.beneficIIPct == value)
                 {
                     return;
                 }
                 this.beneficIIPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.BeneficIIPct);
+                OnPropertyChanged(PropertyChangedArgs.BeneficIIPct);
             }
         }
 
@@ -655,13 +630,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.essDignity == value)
                 {
                     return;
                 }
                 this.essDignity = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.EssDignity);
+                OnPropertyChanged(PropertyChangedArgs.EssDignity);
             }
         }
 
@@ -680,13 +654,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.essDignityPct == value)
                 {
                     return;
                 }
                 this.essDignityPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.EssDignityPct);
+                OnPropertyChanged(PropertyChangedArgs.EssDignityPct);
             }
         }
 
@@ -704,13 +677,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.celestialIntersection == value)
                 {
                     return;
                 }
                 this.celestialIntersection = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.CelestialIntersection);
+                OnPropertyChanged(PropertyChangedArgs.CelestialIntersection);
             }
         }
 
@@ -728,13 +700,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.celestialIntersectionPct == value)
                 {
                     return;
                 }
                 this.celestialIntersectionPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.CelestialIntersectionPct);
+                OnPropertyChanged(PropertyChangedArgs.CelestialIntersectionPct);
             }
         }
 
@@ -753,13 +724,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.helios == value)
                 {
                     return;
                 }
                 this.helios = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.Helios);
+                OnPropertyChanged(PropertyChangedArgs.Helios);
             }
         }
 
@@ -778,13 +748,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.heliosPct == value)
                 {
                     return;
                 }
                 this.heliosPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.HeliosPct);
+                OnPropertyChanged(PropertyChangedArgs.HeliosPct);
             }
         }
 
@@ -803,13 +772,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.aspHelios == value)
                 {
                     return;
                 }
                 this.aspHelios = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.AspHelios);
+                OnPropertyChanged(PropertyChangedArgs.AspHelios);
             }
         }
 
@@ -827,13 +795,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.aspHeliosPct == value)
                 {
                     return;
                 }
                 this.aspHeliosPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.AspHeliosPct);
+                OnPropertyChanged(PropertyChangedArgs.AspHeliosPct);
             }
         }
 
@@ -853,13 +820,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.collectiveUnconscious == value)
                 {
                     return;
                 }
                 this.collectiveUnconscious = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.CollectiveUnconscious);
+                OnPropertyChanged(PropertyChangedArgs.CollectiveUnconscious);
             }
         }
 
@@ -877,13 +843,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.collectiveUnconsciousPct == value)
                 {
                     return;
                 }
                 this.collectiveUnconsciousPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.CollectiveUnconsciousPct);
+                OnPropertyChanged(PropertyChangedArgs.CollectiveUnconsciousPct);
             }
         }
 
@@ -902,13 +867,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.horoscope == value)
                 {
                     return;
                 }
                 this.horoscope = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.Horoscope);
+                OnPropertyChanged(PropertyChangedArgs.Horoscope);
             }
         }
 
@@ -926,13 +890,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.horoscopePct == value)
                 {
                     return;
                 }
                 this.horoscopePct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.HoroscopePct);
+                OnPropertyChanged(PropertyChangedArgs.HoroscopePct);
             }
         }
 
@@ -951,13 +914,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.horoscopeActive == value)
                 {
                     return;
                 }
                 this.horoscopeActive = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.HoroscopeActive);
+                OnPropertyChanged(PropertyChangedArgs.HoroscopeActive);
             }
         }
 
@@ -976,13 +938,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.horoscopeActivePct == value)
                 {
                     return;
                 }
                 this.horoscopeActivePct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.HoroscopeActivePct);
+                OnPropertyChanged(PropertyChangedArgs.HoroscopeActivePct);
             }
         }
 
@@ -1001,13 +962,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.celestialOpposition == value)
                 {
                     return;
                 }
                 this.celestialOpposition = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.CelestialOpposition);
+                OnPropertyChanged(PropertyChangedArgs.CelestialOpposition);
             }
         }
 
@@ -1025,13 +985,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.celestialOppositionPct == value)
                 {
                     return;
                 }
                 this.celestialOppositionPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.CelestialOppositionPct);
+                OnPropertyChanged(PropertyChangedArgs.CelestialOppositionPct);
             }
         }
 
@@ -1049,13 +1008,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.ascend == value)
                 {
                     return;
                 }
                 this.ascend = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.Ascend);
+                OnPropertyChanged(PropertyChangedArgs.Ascend);
             }
         }
 
@@ -1074,13 +1032,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.stopAspBenefic == value)
                 {
                     return;
                 }
                 this.stopAspBenefic = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StopAspBenefic);
+                OnPropertyChanged(PropertyChangedArgs.StopAspBenefic);
             }
         }
 
@@ -1099,13 +1056,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.stopAspBeneficPct == value)
                 {
                     return;
                 }
                 this.stopAspBeneficPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StopAspBeneficPct);
+                OnPropertyChanged(PropertyChangedArgs.StopAspBeneficPct);
             }
         }
 
@@ -1123,13 +1079,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.stopBenefic == value)
                 {
                     return;
                 }
                 this.stopBenefic = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StopBenefic);
+                OnPropertyChanged(PropertyChangedArgs.StopBenefic);
             }
         }
 
@@ -1147,13 +1102,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.stopBeneficPct == value)
                 {
                     return;
                 }
                 this.stopBeneficPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StopBeneficPct);
+                OnPropertyChanged(PropertyChangedArgs.StopBeneficPct);
             }
         }
 
@@ -1171,13 +1125,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.stopBeneficII == value)
                 {
                     return;
                 }
                 this.stopBeneficII = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StopBeneficII);
+                OnPropertyChanged(PropertyChangedArgs.StopBeneficII);
             }
         }
 
@@ -1196,13 +1149,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.stopBeneficIIPct == value)
                 {
                     return;
                 }
                 this.stopBeneficIIPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StopBeneficIIPct);
+                OnPropertyChanged(PropertyChangedArgs.StopBeneficIIPct);
             }
         }
 
@@ -1220,13 +1172,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.stopHelios == value)
                 {
                     return;
                 }
                 this.stopHelios = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StopHelios);
+                OnPropertyChanged(PropertyChangedArgs.StopHelios);
             }
         }
 
@@ -1244,13 +1195,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.stopHeliosPct == value)
                 {
                     return;
                 }
                 this.stopHeliosPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StopHeliosPct);
+                OnPropertyChanged(PropertyChangedArgs.StopHeliosPct);
             }
         }
 
@@ -1268,13 +1218,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.stopAspHelios == value)
                 {
                     return;
                 }
                 this.stopAspHelios = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StopAspHelios);
+                OnPropertyChanged(PropertyChangedArgs.StopAspHelios);
             }
         }
 
@@ -1292,13 +1241,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.stopAspHeliosPct == value)
                 {
                     return;
                 }
                 this.stopAspHeliosPct = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.StopAspHeliosPct);
+                OnPropertyChanged(PropertyChangedArgs.StopAspHeliosPct);
             }
         }
 
@@ -1317,13 +1265,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.draw == value)
                 {
                     return;
                 }
                 this.draw = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.Draw);
+                OnPropertyChanged(PropertyChangedArgs.Draw);
             }
         }
 
@@ -1341,13 +1288,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.play == value)
                 {
                     return;
                 }
                 this.play = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.Play);
+                OnPropertyChanged(PropertyChangedArgs.Play);
             }
         }
 
@@ -1367,13 +1313,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.redraw == value)
                 {
                     return;
                 }
                 this.redraw = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.Redraw);
+                OnPropertyChanged(PropertyChangedArgs.Redraw);
             }
         }
 
@@ -1391,13 +1336,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.minorArcana == value)
                 {
                     return;
                 }
                 this.minorArcana = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.MinorArcana);
+                OnPropertyChanged(PropertyChangedArgs.MinorArcana);
             }
         }
 
@@ -1415,13 +1359,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.sleeveDraw == value)
                 {
                     return;
                 }
                 this.sleeveDraw = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.SleeveDraw);
+                OnPropertyChanged(PropertyChangedArgs.SleeveDraw);
             }
         }
 
@@ -1445,7 +1388,6 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 // Enum equality compares underlying values, so the guard skips assignments of the
                 // same member just as it does for the bool and int setters.
                 if (this.sect == value)
@@ -1455,7 +1397,7 @@ namespace MelmeVan.Models.Jobs
                 this.sect = value;
                 // Sect raises its own notification like every other property; the class does not
                 // tie its value to any other option.
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.Sect);
+                OnPropertyChanged(PropertyChangedArgs.Sect);
             }
         }
 
@@ -1474,7 +1416,6 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 // string.Equals with StringComparison.Ordinal is case- and culture-sensitive:
                 // assigning "none" over "None" counts as a change and notifies. Two nulls compare
                 // equal and return, while null to "None" stores and notifies.
@@ -1485,7 +1426,7 @@ namespace MelmeVan.Models.Jobs
                 // The string is stored as given with no trimming or null check, so null, empty and
                 // whitespace all pass through to the field.
                 this.chooseTeammates = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.ChooseTeammates);
+                OnPropertyChanged(PropertyChangedArgs.ChooseTeammates);
             }
         }
 
@@ -1503,13 +1444,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.cardOnly == value)
                 {
                     return;
                 }
                 this.cardOnly = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.CardOnly);
+                OnPropertyChanged(PropertyChangedArgs.CardOnly);
             }
         }
 
@@ -1527,13 +1467,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.partyHeal == value)
                 {
                     return;
                 }
                 this.partyHeal = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.PartyHeal);
+                OnPropertyChanged(PropertyChangedArgs.PartyHeal);
             }
         }
 
@@ -1552,13 +1491,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.partyHealCount == value)
                 {
                     return;
                 }
                 this.partyHealCount = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.PartyHealCount);
+                OnPropertyChanged(PropertyChangedArgs.PartyHealCount);
             }
         }
 
@@ -1576,13 +1514,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.specialSkills == value)
                 {
                     return;
                 }
                 this.specialSkills = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.SpecialSkills);
+                OnPropertyChanged(PropertyChangedArgs.SpecialSkills);
             }
         }
 
@@ -1600,13 +1537,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.specialSkillsCount == value)
                 {
                     return;
                 }
                 this.specialSkillsCount = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.SpecialSkillsCount);
+                OnPropertyChanged(PropertyChangedArgs.SpecialSkillsCount);
             }
         }
 
@@ -1624,13 +1560,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.cardPreCombat == value)
                 {
                     return;
                 }
                 this.cardPreCombat = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.CardPreCombat);
+                OnPropertyChanged(PropertyChangedArgs.CardPreCombat);
             }
         }
 
@@ -1648,13 +1583,12 @@ namespace MelmeVan.Models.Jobs
             }
             set
             {
-                AstrologianModel astrologianModel = this;
                 if (this.cardOnlyDps == value)
                 {
                     return;
                 }
                 this.cardOnlyDps = value;
-                astrologianModel.OnPropertyChanged(PropertyChangedArgs.CardOnlyDps);
+                OnPropertyChanged(PropertyChangedArgs.CardOnlyDps);
             }
         }
 
