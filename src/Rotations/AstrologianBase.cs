@@ -560,11 +560,11 @@ namespace MelmeVan.Rotations
                 case ActionResourceManager.Astrologian.AstrologianCard.Balance:
                     if (!SolarSeal || DivinationReady)
                     {
-                        // Members with any BuffedAsync aura are skipped, so a member already
+                        // Members with any CardBuffs aura are skipped, so a member already
                         // carrying a card effect or Weakness gets no card.
                         obj = PririnixManagers.AstrologianCard
                             .FirstOrDefault(hm => IsMelee(hm) && !hm.CharacterAuras
-                            .Any(aura => BuffedAsync
+                            .Any(aura => CardBuffs
                                 .Contains(aura.Name)));
                     }
                     break;
@@ -574,7 +574,7 @@ namespace MelmeVan.Rotations
                     {
                         obj = PririnixManagers.AstrologianCard
                             .FirstOrDefault(hm => IsRanged(hm) && !hm.CharacterAuras
-                            .Any(aura => BuffedAsync
+                            .Any(aura => CardBuffs
                                 .Contains(aura.Name)));
                     }
                     break;
@@ -584,7 +584,7 @@ namespace MelmeVan.Rotations
                     {
                         obj = PririnixManagers.AstrologianCard
                             .FirstOrDefault(hm => IsMelee(hm) && !hm.CharacterAuras
-                            .Any(aura => BuffedAsync
+                            .Any(aura => CardBuffs
                                 .Contains(aura.Name)));
                     }
                     break;
@@ -594,7 +594,7 @@ namespace MelmeVan.Rotations
                     {
                         obj = PririnixManagers.AstrologianCard
                             .FirstOrDefault(hm => IsRanged(hm) && !hm.CharacterAuras
-                            .Any(aura => BuffedAsync
+                            .Any(aura => CardBuffs
                                 .Contains(aura.Name)));
                     }
                     break;
@@ -604,7 +604,7 @@ namespace MelmeVan.Rotations
                     {
                         obj = PririnixManagers.AstrologianCard
                             .FirstOrDefault(hm => IsMelee(hm) && !hm.CharacterAuras
-                            .Any(aura => BuffedAsync
+                            .Any(aura => CardBuffs
                                 .Contains(aura.Name)));
                     }
                     break;
@@ -614,7 +614,7 @@ namespace MelmeVan.Rotations
                     {
                         obj = PririnixManagers.AstrologianCard
                             .FirstOrDefault(hm => IsRanged(hm) && !hm.CharacterAuras
-                            .Any(aura => BuffedAsync
+                            .Any(aura => CardBuffs
                                 .Contains(aura.Name)));
                     }
                     break;
@@ -700,7 +700,7 @@ namespace MelmeVan.Rotations
                         {
                             obj = PririnixManagers.AstrologianCard
                                 .FirstOrDefault(hm => IsMelee(hm) && !hm.CharacterAuras
-                                .Any(aura => BuffedAsync.Contains(aura.Name)));
+                                .Any(aura => CardBuffs.Contains(aura.Name)));
                         }
                         break;
 
@@ -709,7 +709,7 @@ namespace MelmeVan.Rotations
                         {
                             obj = PririnixManagers.AstrologianCard
                                .FirstOrDefault(hm => IsRanged(hm) && !hm.CharacterAuras
-                               .Any(aura => BuffedAsync.Contains(aura.Name)));
+                               .Any(aura => CardBuffs.Contains(aura.Name)));
                         }
                         break;
 
@@ -718,7 +718,7 @@ namespace MelmeVan.Rotations
                         {
                             obj = PririnixManagers.AstrologianCard
                                 .FirstOrDefault(hm => IsMelee(hm) && !hm.CharacterAuras
-                                .Any(aura => BuffedAsync.Contains(aura.Name)));
+                                .Any(aura => CardBuffs.Contains(aura.Name)));
                         }
                         break;
 
@@ -727,7 +727,7 @@ namespace MelmeVan.Rotations
                         {
                             obj = PririnixManagers.AstrologianCard
                                .FirstOrDefault(hm => IsRanged(hm) && !hm.CharacterAuras
-                               .Any(aura => BuffedAsync.Contains(aura.Name)));
+                               .Any(aura => CardBuffs.Contains(aura.Name)));
                         }
                         break;
 
@@ -736,7 +736,7 @@ namespace MelmeVan.Rotations
                         {
                             obj = PririnixManagers.AstrologianCard
                                 .FirstOrDefault(hm => IsMelee(hm) && !hm.CharacterAuras
-                                .Any(aura => BuffedAsync.Contains(aura.Name)));
+                                .Any(aura => CardBuffs.Contains(aura.Name)));
                         }
                         break;
 
@@ -745,7 +745,7 @@ namespace MelmeVan.Rotations
                         {
                             obj = PririnixManagers.AstrologianCard
                                 .FirstOrDefault(hm => IsRanged(hm) && !hm.CharacterAuras
-                                .Any(aura => BuffedAsync.Contains(aura.Name)));
+                                .Any(aura => CardBuffs.Contains(aura.Name)));
                         }
                         break;
 
@@ -787,11 +787,11 @@ namespace MelmeVan.Rotations
             return AstrologianSettings.Sect.Equals(AstrologianSects.黑夜学派) && !Player.HasAura(MySpells.NocturnalSect.Name) && await MySpells.NocturnalSect.Cast();
         }
 
-        private static bool IsBuffedAsync(BattleCharacter unit)
+        private static bool HasCardBuff(BattleCharacter unit)
         {
-            // True when any aura name is in BuffedAsync. Play and MinorArcana inline the same
+            // True when any aura name is in CardBuffs. Play and MinorArcana inline the same
             // test.
-            return unit.CharacterAuras.Any(aura => BuffedAsync.Contains(aura.Name));
+            return unit.CharacterAuras.Any(aura => CardBuffs.Contains(aura.Name));
         }
 
         #endregion Combat Buff

@@ -1,6 +1,6 @@
 /*
  * Holds the shared data the rotation part reads: the aura names that block a card, the spell set,
- * and derived checks over the card, seal and mana state. Only BuffedAsync and MySpells are stored;
+ * and derived checks over the card, seal and mana state. Only CardBuffs and MySpells are stored;
  * every other property is recomputed from ActionResourceManager and the settings on each read.
  */
 using System.Collections.Generic;
@@ -21,7 +21,7 @@ namespace MelmeVan.Rotations
         /// A member with any of these aura names is skipped as a card target. HashSet&lt;string&gt;
         /// compares names by exact, case-sensitive match here.
         /// </summary>
-        private static readonly HashSet<string> BuffedAsync = new HashSet<string>
+        private static readonly HashSet<string> CardBuffs = new HashSet<string>
         {
             "The Balance",
             "The Bole",
