@@ -137,23 +137,23 @@ namespace MelmeVan.Rotations
         private static async Task<bool> Malefic()
         {
             // Picks the highest tier the player has learned. For example, with MaleficIII learned
-            // but not MaleficIV, spel is MaleficIII. Plain Malefic is the fallback and gets no
+            // but not MaleficIV, spell is MaleficIII. Plain Malefic is the fallback and gets no
             // HasSpell check.
-            Spell spel = ActionManager.HasSpell(MySpells.MaleficIV.ID) ? MySpells.MaleficIV :
+            Spell spell = ActionManager.HasSpell(MySpells.MaleficIV.ID) ? MySpells.MaleficIV :
                          ActionManager.HasSpell(MySpells.MaleficIII.ID) ? MySpells.MaleficIII :
                          ActionManager.HasSpell(MySpells.MaleficII.ID) ? MySpells.MaleficII : MySpells.Malefic;
             // When StopDamage is true the cast is never attempted, so the selector moves on.
-            return !StopDamage && await spel.Cast();
+            return !StopDamage && await spell.Cast();
         }
 
         private static async Task<bool> Combust()
         {
-            Spell spel = ActionManager.HasSpell(MySpells.CombustIII.ID) ? MySpells.CombustIII :
+            Spell spell = ActionManager.HasSpell(MySpells.CombustIII.ID) ? MySpells.CombustIII :
                          ActionManager.HasSpell(MySpells.CombustII.ID) ? MySpells.CombustII : MySpells.Combust;
             // The chosen tier's name is also the aura name passed to HasAura, so the check follows
             // whichever tier is cast. The cast happens only when StopDots is false and that
             // HasAura call, given true and 4000, returns false.
-            return !StopDots && !HasAura(Player.CurrentTarget, spel.Name, true, 4000) && await spel.Cast();
+            return !StopDots && !HasAura(Player.CurrentTarget, spell.Name, true, 4000) && await spell.Cast();
         }
 
         private static async Task<bool> Gravity()
@@ -207,14 +207,14 @@ namespace MelmeVan.Rotations
         {
             if (AstrologianSettings.Lightspeed)
             {
-                // low1 is a tank that the current target is attacking and whose health is below
+                // lowTank is a tank that the current target is attacking and whose health is below
                 // BeneficPct.
-                BattleCharacter low1 = HealManager.FirstOrDefault(hm => IsTank(hm) && IsCurrentTargetTarget(hm) && hm.CurrentHealthPercent < AstrologianSettings.BeneficPct);
-                // && binds tighter than ||, so the enemy-count condition counts only when low1
+                BattleCharacter lowTank = HealManager.FirstOrDefault(hm => IsTank(hm) && IsCurrentTargetTarget(hm) && hm.CurrentHealthPercent < AstrologianSettings.BeneficPct);
+                // && binds tighter than ||, so the enemy-count condition counts only when lowTank
                 // exists. Any single condition is enough: at least LightspeedCount members below
                 // LightspeedPct, that enemy case, or mana under 40%.
                 if (HealManager.Count(hm => hm.CurrentHealthPercent < AstrologianSettings.LightspeedPct) >= AstrologianSettings.LightspeedCount ||
-                    EnemiesNearTarget(MySpells.Lightspeed.ID, AoECount, 5) && low1 != null || Core.Me.CurrentManaPercent < 40)
+                    EnemiesNearTarget(MySpells.Lightspeed.ID, AoECount, 5) && lowTank != null || Core.Me.CurrentManaPercent < 40)
                 { return await MySpells.Lightspeed.Cast(); }
             }
             return false;
@@ -226,9 +226,9 @@ namespace MelmeVan.Rotations
             // targeted tank that Lightspeed looks for.
             if (AstrologianSettings.NeutralSect)
             {
-                BattleCharacter low1 = HealManager.FirstOrDefault(hm => IsTank(hm) && IsCurrentTargetTarget(hm) && hm.CurrentHealthPercent < AstrologianSettings.BeneficPct);
+                BattleCharacter lowTank = HealManager.FirstOrDefault(hm => IsTank(hm) && IsCurrentTargetTarget(hm) && hm.CurrentHealthPercent < AstrologianSettings.BeneficPct);
                 {
-                    if (low1 != null) return await MySpells.Synastry.Cast(low1);
+                    if (lowTank != null) return await MySpells.Synastry.Cast(lowTank);
                 }
             }
             return false;
@@ -238,11 +238,11 @@ namespace MelmeVan.Rotations
         {
             if (AstrologianSettings.NeutralSect)
             {
-                BattleCharacter low1 = HealManager.FirstOrDefault(hm => IsTank(hm) && IsCurrentTargetTarget(hm) && hm.CurrentHealthPercent < AstrologianSettings.NeutralSectPct);
+                BattleCharacter lowTank = HealManager.FirstOrDefault(hm => IsTank(hm) && IsCurrentTargetTarget(hm) && hm.CurrentHealthPercent < AstrologianSettings.NeutralSectPct);
                 // Casts when at least NeutralSectCount members are below NeutralSectPct, or when
                 // the targeted tank alone is below that percentage.
                 if (HealManager.Count(hm => hm.CurrentHealthPercent < AstrologianSettings.NeutralSectPct) >= AstrologianSettings.NeutralSectCount ||
-                    low1 != null) return await MySpells.NeutralSect.Cast();
+                    lowTank != null) return await MySpells.NeutralSect.Cast();
             }
             return false;
         }
@@ -282,11 +282,11 @@ namespace MelmeVan.Rotations
                     // With PartyHeal on, only tanks or the current target's target qualify. With
                     // it off, any member below BeneficPct qualifies, and the first match in
                     // HealManager order wins.
-                    BattleCharacter low1 = AstrologianSettings.PartyHeal ?
+                    BattleCharacter lowMember = AstrologianSettings.PartyHeal ?
                         HealManager.FirstOrDefault(hm => hm.CurrentHealthPercent < AstrologianSettings.BeneficPct && (IsTank(hm) || IsCurrentTargetTarget(hm))) :
                         HealManager.FirstOrDefault(hm => hm.CurrentHealthPercent < AstrologianSettings.BeneficPct);
 
-                    if (low1 != null) return await MySpells.Benefic.Cast(low1);
+                    if (lowMember != null) return await MySpells.Benefic.Cast(lowMember);
                 }
             }
 
@@ -305,11 +305,11 @@ namespace MelmeVan.Rotations
                     // && binds before ||, so there are two routes. One is a member with no
                     // HealingHots aura below BeneficIIPct; the other is the current target's
                     // target below pct, whatever auras it has.
-                    BattleCharacter low1 = HealManager.FirstOrDefault(hm =>
+                    BattleCharacter lowMember = HealManager.FirstOrDefault(hm =>
                         !hm.CharacterAuras.Any(a => HealingHots.Contains(a.Name)) && hm.CurrentHealthPercent < AstrologianSettings.BeneficIIPct ||
                          IsCurrentTargetTarget(hm) && hm.CurrentHealthPercent < pct);
 
-                    if (low1 != null) return await MySpells.BeneficII.Cast(low1);
+                    if (lowMember != null) return await MySpells.BeneficII.Cast(lowMember);
                 }
             }
 
@@ -322,10 +322,10 @@ namespace MelmeVan.Rotations
             {
                 // Members that have a HealingHots aura are skipped unless they are the current
                 // target's target.
-                BattleCharacter low1 =
+                BattleCharacter lowMember =
                     HealManager.FirstOrDefault(hm => (!hm.CharacterAuras.Any(a => HealingHots.Contains(a.Name)) || IsCurrentTargetTarget(hm)) && hm.CurrentHealthPercent < AstrologianSettings.EssDignityPct);
 
-                if (low1 != null) return await MySpells.EssentialDignity.Cast(low1);
+                if (lowMember != null) return await MySpells.EssentialDignity.Cast(lowMember);
             }
 
             return false;
@@ -337,9 +337,9 @@ namespace MelmeVan.Rotations
             {
                 // Only the current target's target qualifies, and only when it is below
                 // AspBeneficPct and has neither aura 1889 nor aura 1888.
-                BattleCharacter low1 = HealManager.FirstOrDefault(hm => hm.CurrentHealthPercent < AstrologianSettings.AspBeneficPct &&
+                BattleCharacter lowMember = HealManager.FirstOrDefault(hm => hm.CurrentHealthPercent < AstrologianSettings.AspBeneficPct &&
                     IsCurrentTargetTarget(hm) && !((Character)hm).HasAura(1889) && !((Character)hm).HasAura(1888));
-                if (low1 != null) return await MySpells.CelestialIntersection.Cast(low1);
+                if (lowMember != null) return await MySpells.CelestialIntersection.Cast(lowMember);
             }
             return false;
         }
@@ -356,19 +356,19 @@ namespace MelmeVan.Rotations
                     // AspBeneficPct.
                     if (Player.HasAura(MySpells.DiurnalSect.Name))
                     {
-                        BattleCharacter low1 = await Task.FromResult(AstrologianSettings.PartyHeal ?
+                        BattleCharacter lowMember = await Task.FromResult(AstrologianSettings.PartyHeal ?
                         HealManager.FirstOrDefault(hm => hm.CurrentHealthPercent < AstrologianSettings.BeneficPct && !hm.CharacterAuras.Any(aura => HealingHots.Contains(aura.Name))) :
                         HealManager.FirstOrDefault(hm => hm.CurrentHealthPercent < AstrologianSettings.AspBeneficPct && !hm.CharacterAuras.Any(aura => HealingHots.Contains(aura.Name))));
 
-                        if (low1 != null) return await MySpells.AspectedBenefic.Cast(low1);
+                        if (lowMember != null) return await MySpells.AspectedBenefic.Cast(lowMember);
                     }
                     else if (Player.HasAura(MySpells.NocturnalSect.Name))
                     {
-                        BattleCharacter low1 = await Task.FromResult(AstrologianSettings.PartyHeal ?
+                        BattleCharacter lowMember = await Task.FromResult(AstrologianSettings.PartyHeal ?
                         HealManager.FirstOrDefault(hm => hm.CurrentHealthPercent < AstrologianSettings.BeneficPct && !HasAura(hm, 837u, true, 0)) :
                         HealManager.FirstOrDefault(hm => hm.CurrentHealthPercent < AstrologianSettings.AspBeneficPct && !HasAura(hm, 837u, true, 0)));
 
-                        if (low1 != null) return await MySpells.AspectedBenefic.Cast(low1);
+                        if (lowMember != null) return await MySpells.AspectedBenefic.Cast(lowMember);
                     }
                 }
             }
