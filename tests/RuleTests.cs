@@ -63,7 +63,7 @@ namespace MelmeVan.Tests
             var s = new AstrologianSpells();
             Assert.Equal(new Vector3(2, 0, 0), Placed(s.EarthlyStar, false));
             Assert.Equal(new Vector3(0, 0, 4.5f), Placed(s.EarthlyStarTarget));
-            Assert.Equal(new Vector3(1, 0, 2.25f), Placed(s.EarthlyStarBSATT));
+            Assert.Equal(new Vector3(1, 0, 2.25f), Placed(s.EarthlyStarBetweenPlayerAndTarget));
             Assert.Null(Placed(s.EarthlyStarTarget, false));
         }
 

@@ -183,7 +183,7 @@ namespace MelmeVan.Rotations
             else if (PririnixHotkeyManager.Hotkeys.HealersPositionMode.Equals(Models.Hotkeys.HealersPositionModes.自己位置))
             { return await MySpells.EarthlyStar.Cast(); }
             else if (PririnixHotkeyManager.Hotkeys.HealersPositionMode.Equals(Models.Hotkeys.HealersPositionModes.怪物与自己之间))
-            { return await MySpells.EarthlyStarBSATT.Cast(); }
+            { return await MySpells.EarthlyStarBetweenPlayerAndTarget.Cast(); }
             else if (Player.HasTarget && Player.CurrentTarget.Distance() - Player.CurrentTarget.CombatReach - Player.CombatReach < 3) return await MySpells.EarthlyStarTarget.Cast();
             return false;
         }

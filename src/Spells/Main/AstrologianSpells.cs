@@ -35,7 +35,7 @@ namespace MelmeVan.Spells.Main
         public Spell Undraw { get; } = new Spell(9629, "Undraw");
         public Spell EarthlyStar { get; } = new Spell(7439, "Earthly Star", GroundPosition.Player);
         public Spell EarthlyStarTarget { get; } = new Spell(7439, "Earthly Star", GroundPosition.Target);
-        public Spell EarthlyStarBSATT { get; } = new Spell(7439, "Earthly Star", GroundPosition.BetweenPlayerAndTarget);
+        public Spell EarthlyStarBetweenPlayerAndTarget { get; } = new Spell(7439, "Earthly Star", GroundPosition.BetweenPlayerAndTarget);
         public Spell StellarDetonation { get; } = new Spell(8324, "Stellar Detonation");
         public Spell Divination { get; } = new Spell(16552, "Divination");
         public Spell CelestialOpposition { get; } = new Spell(16553, "Celestial Opposition");
