@@ -686,9 +686,9 @@ namespace MelmeVan.Rotations
 
         private static async Task<bool> MinorArcana()
         {
-            // Runs when a card is held and either all seals are held or spell 3593 has fewer than
+            // Runs when a card is held and either all seals are held or Redraw has fewer than
             // 1 charge.
-            if (HasCard && (AllSeal || DataManager.GetSpellData(3593).Charges < 1))
+            if (HasCard && (AllSeal || DataManager.GetSpellData(MySpells.Redraw.ID).Charges < 1))
             {
                 GameObject obj = null;
                 // Uses the same melee and ranged matching as Play, but only when the card's seal

@@ -57,7 +57,7 @@ namespace MelmeVan.Rotations
         /// </summary>
         private static bool HasCard => ActionResourceManager.Astrologian.Arcana != ActionResourceManager.Astrologian.AstrologianCard.None;
 
-        private static bool DivinationReady => ActionManager.HasSpell(16552) && ActionManager.ActionReady(ff14bot.Enums.ActionType.Spell, 16552);
+        private static bool DivinationReady => ActionManager.HasSpell(MySpells.Divination.ID) && ActionManager.ActionReady(ff14bot.Enums.ActionType.Spell, MySpells.Divination.ID);
 
         /// <summary>
         /// Each seal check is true if that seal appears anywhere in DivinationSeals.

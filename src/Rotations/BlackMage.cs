@@ -547,7 +547,7 @@ namespace MelmeVan.Rotations
 
         private static bool RecentConvert =>Spell.RecentSpell.Keys.Any((string rs) => rs.Contains("Convert"));
 
-        private static bool RecentTriplecast => ((Character)Core.Player).HasAura(1211) || Zero.LastSpell.ID == 7421u;
+        private static bool RecentTriplecast => ((Character)Core.Player).HasAura(1211) || Zero.LastSpell.ID == MySpells.Triplecast.ID;
 
         private static bool AstralFire => ActionResourceManager.BlackMage.AstralStacks > 0;
 
@@ -569,7 +569,7 @@ namespace MelmeVan.Rotations
             }
         }
 
-        private static double StaOvertime => ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds - DataManager.GetSpellData(3577u).AdjustedCastTime.TotalMilliseconds;
+        private static double StaOvertime => ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds - DataManager.GetSpellData(MySpells.FireIV.ID).AdjustedCastTime.TotalMilliseconds;
 
         private bool UseSwiftcast
         {

@@ -301,9 +301,9 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> NoMercy()
         {
-            // The cooldown is read for spell 16138 straight from DataManager rather than through
+            // The cooldown is read for NoMercy straight from DataManager rather than through
             // MySpells, and counts as ready within 1000 ms. The distance check is negated here.
-            if (DataManager.GetSpellData(16138u).Cooldown.TotalMilliseconds <= 1000 && !Helpers.TargetDistance(Core.Player, 5f, true))
+            if (DataManager.GetSpellData(MySpells.NoMercy.ID).Cooldown.TotalMilliseconds <= 1000 && !Helpers.TargetDistance(Core.Player, 5f, true))
             {
                 // Beyond the toggle, this needs one of three things: an area pack outside
                 // Modes.单体, at least one cartridge, or Bloodfest exactly ready (cooldown 0.0).
