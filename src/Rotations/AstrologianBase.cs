@@ -338,7 +338,7 @@ namespace MelmeVan.Rotations
                 // Only the current target's target qualifies, and only when it is below
                 // AspBeneficPct and has neither aura 1889 nor aura 1888.
                 BattleCharacter lowMember = HealManager.FirstOrDefault(hm => hm.CurrentHealthPercent < AstrologianSettings.AspBeneficPct &&
-                    IsCurrentTargetTarget(hm) && !((Character)hm).HasAura(1889) && !((Character)hm).HasAura(1888));
+                    IsCurrentTargetTarget(hm) && !hm.HasAura(1889) && !hm.HasAura(1888));
                 if (lowMember != null) return await MySpells.CelestialIntersection.Cast(lowMember);
             }
             return false;
@@ -385,7 +385,7 @@ namespace MelmeVan.Rotations
                 {
                     // Tanks or the current target's target below AspBeneficPct qualify, unless
                     // they already carry the player's own AspectedBenefic aura.
-                    BattleCharacter tank = await Task.FromResult(HealManager.FirstOrDefault(hm => ((IsTank(hm) || IsCurrentTargetTarget(hm)) && hm.CurrentHealthPercent < AstrologianSettings.AspBeneficPct) && !((Character)hm).HasMyAura(MySpells.AspectedBenefic.Name)));
+                    BattleCharacter tank = await Task.FromResult(HealManager.FirstOrDefault(hm => ((IsTank(hm) || IsCurrentTargetTarget(hm)) && hm.CurrentHealthPercent < AstrologianSettings.AspBeneficPct) && !hm.HasMyAura(MySpells.AspectedBenefic.Name)));
 
                     if (tank != null) return await MySpells.AspectedBenefic.Cast(tank);
                 }

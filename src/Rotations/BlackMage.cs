@@ -100,7 +100,7 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> Blizzard()
         {
-            if (((Character)Core.Player).CurrentMana < FireCost && ActionResourceManager.BlackMage.AstralStacks == 0 || ActionResourceManager.BlackMage.UmbralStacks < 2 && ActionResourceManager.BlackMage.UmbralStacks > 0 || !ActionManager.HasSpell(MySpells.Fire.ID))
+            if (Core.Player.CurrentMana < FireCost && ActionResourceManager.BlackMage.AstralStacks == 0 || ActionResourceManager.BlackMage.UmbralStacks < 2 && ActionResourceManager.BlackMage.UmbralStacks > 0 || !ActionManager.HasSpell(MySpells.Fire.ID))
             {
                 return await MySpells.Blizzard.Cast(null, 1000);
             }
@@ -120,7 +120,7 @@ namespace MelmeVan.Rotations
         {
             if (BlackMageSettings.UmbralSoulPre)
             {
-                if (((Character)Core.Player).HasTarget == false)
+                if (Core.Player.HasTarget == false)
                 {
                     if (ActionResourceManager.BlackMage.UmbralHearts < 3 || ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds <= 2000)
                     {
@@ -133,11 +133,11 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> Fire()
         {
-            if (((Character)Core.Player).HasAura("Firestarter"))
+            if (Core.Player.HasAura("Firestarter"))
             {
                 return false;
             }
-            if (AstralFire && ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds <= 7000 && ((Character)Core.Player).CurrentMana >= FireCost * 8 || !ActionManager.HasSpell(MySpells.FireIII.ID) && ActionResourceManager.BlackMage.UmbralStacks == 0 || !ActionResourceManager.BlackMage.Enochian && ActionResourceManager.BlackMage.AstralStacks > 0 || ActionResourceManager.BlackMage.AstralStacks > 0 && ((Character)Core.Me).ClassLevel >= 40 && ActionResourceManager.BlackMage.AstralStacks < 3)
+            if (AstralFire && ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds <= 7000 && Core.Player.CurrentMana >= FireCost * 8 || !ActionManager.HasSpell(MySpells.FireIII.ID) && ActionResourceManager.BlackMage.UmbralStacks == 0 || !ActionResourceManager.BlackMage.Enochian && ActionResourceManager.BlackMage.AstralStacks > 0 || ActionResourceManager.BlackMage.AstralStacks > 0 && Core.Me.ClassLevel >= 40 && ActionResourceManager.BlackMage.AstralStacks < 3)
             {
                 return await MySpells.Fire.Cast(null, 1000);
             }
@@ -148,12 +148,12 @@ namespace MelmeVan.Rotations
         {
             if (ActionManager.HasSpell(MySpells.Despair.ID))
             {
-                if ((ActionResourceManager.BlackMage.UmbralStacks < 1 && !AstralFire && (!BlackMageSettings.OpenThunder || Core.Player.InCombat)) || (((Character)Core.Player).CurrentMana < FireCost && AstralFire))
+                if ((ActionResourceManager.BlackMage.UmbralStacks < 1 && !AstralFire && (!BlackMageSettings.OpenThunder || Core.Player.InCombat)) || (Core.Player.CurrentMana < FireCost && AstralFire))
                 {
                     return await MySpells.BlizzardIII.Cast(null, 1000);
                 }
             }
-            else if (ActionResourceManager.BlackMage.UmbralStacks < 1 && !AstralFire || (((Character)Core.Player).CurrentMana < FireCost * 2 && AstralFire))
+            else if (ActionResourceManager.BlackMage.UmbralStacks < 1 && !AstralFire || (Core.Player.CurrentMana < FireCost * 2 && AstralFire))
             {
                 return await MySpells.BlizzardIII.Cast(null, 1000);
             }
@@ -165,7 +165,7 @@ namespace MelmeVan.Rotations
         {
             if (ActionResourceManager.BlackMage.AstralStacks == 0 && BlackMageSettings.OpenThunder || ActionResourceManager.BlackMage.UmbralStacks > 0)
             {
-                if (ActionResourceManager.BlackMage.UmbralHearts == 3 || !ActionResourceManager.BlackMage.Enochian || ((Character)Core.Player).CurrentManaPercent >= 85)
+                if (ActionResourceManager.BlackMage.UmbralHearts == 3 || !ActionResourceManager.BlackMage.Enochian || Core.Player.CurrentManaPercent >= 85)
                 {
                     return await MySpells.FireIII.Cast(null, 1000);
                 }
@@ -175,14 +175,14 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> Firestarter()
         {
-            if (RecentTriplecast || ((Character)Core.Me).HasAura(MySpells.Role.Swiftcast.Name))
+            if (RecentTriplecast || Core.Me.HasAura(MySpells.Role.Swiftcast.Name))
             {
                 return false;
             }
             double minThreshold = ActionManager.HasSpell(MySpells.Manafont.ID) && ActionManager.ActionReady(ActionType.Spell, MySpells.Manafont.ID) ? FireCost : FireCost * 3;
-            if (AstralFire && ((Character)Core.Player).HasAura(165))
+            if (AstralFire && Core.Player.HasAura(165))
             {
-                if (MovementManager.IsMoving || ((Character)Core.Player).CurrentMana < minThreshold)
+                if (MovementManager.IsMoving || Core.Player.CurrentMana < minThreshold)
                 {
                     return await MySpells.FireIII.Cast(null, 1000);
                 }
@@ -197,9 +197,9 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> Despair()
         {
-            if (ActionResourceManager.BlackMage.Enochian && ActionResourceManager.BlackMage.AstralStacks == 3 && ActionResourceManager.BlackMage.UmbralHearts == 0 && (((Character)Core.Player).CurrentMana < FireCost * 3 || StaUse))
+            if (ActionResourceManager.BlackMage.Enochian && ActionResourceManager.BlackMage.AstralStacks == 3 && ActionResourceManager.BlackMage.UmbralHearts == 0 && (Core.Player.CurrentMana < FireCost * 3 || StaUse))
             {
-                if (UseSwiftcast && ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds > 3000 && StaOvertime > 1500 && ((Character)Core.Player).CurrentMana >= FireCost * 3)
+                if (UseSwiftcast && ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds > 3000 && StaOvertime > 1500 && Core.Player.CurrentMana >= FireCost * 3)
                 {
                     return false;
                 }
@@ -209,7 +209,7 @@ namespace MelmeVan.Rotations
                 }
                 if (await MySpells.Despair.Cast(null, 1000))
                 {
-                    return await Coroutine.Wait(1000, () => ((Character)Core.Player).CurrentMana == 0);
+                    return await Coroutine.Wait(1000, () => Core.Player.CurrentMana == 0);
                 }
             }
             return false;
@@ -217,10 +217,10 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> Xenoglossy()
         {
-            if (!RecentTriplecast && !((Character)Core.Me).HasAura(MySpells.Role.Swiftcast.Name) && BlackMageSettings.Xenoglossy && ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds >= 8000)
+            if (!RecentTriplecast && !Core.Me.HasAura(MySpells.Role.Swiftcast.Name) && BlackMageSettings.Xenoglossy && ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds >= 8000)
             {
-                bool useManafont = ActionManager.HasSpell(MySpells.Manafont.ID) && ActionManager.ActionReady(ActionType.Spell, MySpells.Manafont.ID) && ((Character)Core.Player).CurrentMana < FireCost;
-                if (MovementManager.IsMoving || (ActionResourceManager.BlackMage.AstralStacks > 0 && ActionResourceManager.BlackMage.UmbralHearts == 0 && ((ActionResourceManager.BlackMage.PolyglotCount > 1 && ActionResourceManager.CostTypesStruct.timer < 20000) | ActionResourceManager.BlackMage.PolyglotStatus & useManafont) || UmbralIce && ActionResourceManager.BlackMage.PolyglotStatus && ((Character)Core.Player).CurrentManaPercent < 80))
+                bool useManafont = ActionManager.HasSpell(MySpells.Manafont.ID) && ActionManager.ActionReady(ActionType.Spell, MySpells.Manafont.ID) && Core.Player.CurrentMana < FireCost;
+                if (MovementManager.IsMoving || (ActionResourceManager.BlackMage.AstralStacks > 0 && ActionResourceManager.BlackMage.UmbralHearts == 0 && ((ActionResourceManager.BlackMage.PolyglotCount > 1 && ActionResourceManager.CostTypesStruct.timer < 20000) | ActionResourceManager.BlackMage.PolyglotStatus & useManafont) || UmbralIce && ActionResourceManager.BlackMage.PolyglotStatus && Core.Player.CurrentManaPercent < 80))
                 {
                     return await MySpells.Xenoglossy.Cast(null, 1000);
                 }
@@ -230,7 +230,7 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> Scathe()
         {
-            if (!BlackMageSettings.Scathe || !MovementManager.IsMoving || ((Character)Core.Player).CurrentManaPercent <= 20 || !(ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds > 8000 || ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds == 0))
+            if (!BlackMageSettings.Scathe || !MovementManager.IsMoving || Core.Player.CurrentManaPercent <= 20 || !(ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds > 8000 || ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds == 0))
             {
                 return false;
             }
@@ -244,27 +244,27 @@ namespace MelmeVan.Rotations
                 return false;
             }
             Spell spell = ActionManager.HasSpell(MySpells.ThunderIII.ID) ? MySpells.ThunderIII : MySpells.Thunder;
-            if (((Character)Core.Player).HasAura("Thundercloud"))
+            if (Core.Player.HasAura("Thundercloud"))
             {
-                if (AstralFire && ActionResourceManager.BlackMage.UmbralHearts > 0 || ((Character)Core.Me).HasAura(MySpells.Role.Swiftcast.Name))
+                if (AstralFire && ActionResourceManager.BlackMage.UmbralHearts > 0 || Core.Me.HasAura(MySpells.Role.Swiftcast.Name))
                 {
                     return false;
                 }
                 bool useThundercloud;
-                if (((Character)Core.Player).CurrentManaPercent <= 0)
+                if (Core.Player.CurrentManaPercent <= 0)
                 {
                     useThundercloud = ActionManager.HasSpell(MySpells.Manafont.ID) && ActionManager.ActionReady(ActionType.Spell, MySpells.Manafont.ID);
                 }
                 else
                 {
-                    useThundercloud = !Helpers.HasAura(Core.Me.CurrentTarget, spell.Name, true, 3000) || ((Character)Core.Me).GetAuraByName("Thundercloud").TimespanLeft.TotalMilliseconds < 5000 || MovementManager.IsMoving;
+                    useThundercloud = !Helpers.HasAura(Core.Me.CurrentTarget, spell.Name, true, 3000) || Core.Me.GetAuraByName("Thundercloud").TimespanLeft.TotalMilliseconds < 5000 || MovementManager.IsMoving;
                 }
                 if (useThundercloud)
                 {
                     return await spell.Cast(null, 1000);
                 }
             }
-            else if (UmbralIce && (!Helpers.HasAura(Core.Me.CurrentTarget, spell.Name, true, 8000) || (!ActionResourceManager.BlackMage.PolyglotStatus && ActionManager.HasSpell(MySpells.Xenoglossy.ID) && ((Character)Core.Player).CurrentManaPercent < 80)) || AstralFire && !Helpers.HasAura(Core.Me.CurrentTarget, spell.Name, true, 3000) && ((Character)Core.Player).CurrentMana >= FireCost + ThunderCost && ActionResourceManager.BlackMage.UmbralHearts == 0)
+            else if (UmbralIce && (!Helpers.HasAura(Core.Me.CurrentTarget, spell.Name, true, 8000) || (!ActionResourceManager.BlackMage.PolyglotStatus && ActionManager.HasSpell(MySpells.Xenoglossy.ID) && Core.Player.CurrentManaPercent < 80)) || AstralFire && !Helpers.HasAura(Core.Me.CurrentTarget, spell.Name, true, 3000) && Core.Player.CurrentMana >= FireCost + ThunderCost && ActionResourceManager.BlackMage.UmbralHearts == 0)
             {
                 return await spell.Cast(null, 1000);
             }
@@ -309,14 +309,14 @@ namespace MelmeVan.Rotations
         {
             if (Helpers.EnemiesNearTarget(MySpells.Freeze.ID, AoECount, 0f))
             {
-                if (((Character)Core.Player).ClassLevel >= 68)
+                if (Core.Player.ClassLevel >= 68)
                 {
-                    if (((Character)Core.Player).CurrentMana < FireCost && ActionResourceManager.BlackMage.AstralStacks > 0 || (ActionResourceManager.BlackMage.UmbralStacks == 0 && ActionResourceManager.BlackMage.UmbralHearts == 0))
+                    if (Core.Player.CurrentMana < FireCost && ActionResourceManager.BlackMage.AstralStacks > 0 || (ActionResourceManager.BlackMage.UmbralStacks == 0 && ActionResourceManager.BlackMage.UmbralHearts == 0))
                     {
                         return await MySpells.Freeze.Cast(null, 1000);
                     }
                 }
-                else if (((Character)Core.Player).ClassLevel >= 40)
+                else if (Core.Player.ClassLevel >= 40)
                 {
                     if (ActionResourceManager.BlackMage.UmbralStacks < 3)
                     {
@@ -345,17 +345,17 @@ namespace MelmeVan.Rotations
         {
             if (Helpers.EnemiesNearTarget(MySpells.Flare.ID, AoECount, 0f) && (ActionResourceManager.BlackMage.AstralStacks == 3 || (ActionResourceManager.BlackMage.UmbralStacks == 3 && ActionResourceManager.BlackMage.UmbralHearts > 0)))
             {
-                if (BlackMageSettings.Manafont && ActionManager.HasSpell(MySpells.Flare.ID) && ((Character)Core.Me).CurrentMana < FireCost)
+                if (BlackMageSettings.Manafont && ActionManager.HasSpell(MySpells.Flare.ID) && Core.Me.CurrentMana < FireCost)
                 {
-                    uint oidcm = ((Character)Core.Me).CurrentMana;
+                    uint oidcm = Core.Me.CurrentMana;
                     if (await MySpells.Manafont.Cast(null, 0))
                     {
-                        await Coroutine.Wait(3000, () => ((Character)Core.Me).CurrentMana > oidcm);
+                        await Coroutine.Wait(3000, () => Core.Me.CurrentMana > oidcm);
                     }
                 }
-                if (BlackMageSettings.Swiftcast && ((Character)Core.Me).CurrentMana > FireCost && !RecentTriplecast && await MySpells.Role.Swiftcast.Cast(null, 0))
+                if (BlackMageSettings.Swiftcast && Core.Me.CurrentMana > FireCost && !RecentTriplecast && await MySpells.Role.Swiftcast.Cast(null, 0))
                 {
-                    await Coroutine.Wait(3000, () => ((Character)Core.Player).HasAura(MySpells.Role.Swiftcast.Name));
+                    await Coroutine.Wait(3000, () => Core.Player.HasAura(MySpells.Role.Swiftcast.Name));
                 }
                 return await MySpells.Flare.Cast(null, 1000);
             }
@@ -371,7 +371,7 @@ namespace MelmeVan.Rotations
             if (Helpers.EnemiesNearTarget(MySpells.ThunderII.ID, AoECount, 0f))
             {
                 Spell spell = ActionManager.HasSpell(MySpells.ThunderIV.ID) ? MySpells.ThunderIV : MySpells.ThunderII;
-                if (((Character)Core.Player).HasAura("Thundercloud") && !RecentTriplecast && !((Character)Core.Me).HasAura(MySpells.Role.Swiftcast.Name))
+                if (Core.Player.HasAura("Thundercloud") && !RecentTriplecast && !Core.Me.HasAura(MySpells.Role.Swiftcast.Name))
                 {
                     return await spell.Cast(null, 1000);
                 }
@@ -385,7 +385,7 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> Transpose()
         {
-            if (ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds < 2000 && ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds > 0 && (MovementManager.IsMoving || !((Character)Core.Me).HasTarget))
+            if (ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds < 2000 && ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds > 0 && (MovementManager.IsMoving || !Core.Me.HasTarget))
             {
                 bool oldStacks = ActionResourceManager.BlackMage.UmbralStacks > 0;
                 if (await MySpells.Transpose.Cast(null, 0))
@@ -393,18 +393,18 @@ namespace MelmeVan.Rotations
                     return await Coroutine.Wait(3000, () => oldStacks ? AstralFire : UmbralIce);
                 }
             }
-            if(((Character)Core.Me).ClassLevel >= 72)
+            if(Core.Me.ClassLevel >= 72)
             {
                 return false;
             }
             if (PririnixHotkeyManager.Hotkeys.RotationMode != Models.Hotkeys.Modes.单体 && Helpers.EnemiesNearTarget(MySpells.Transpose.ID, AoECount, 5f))
             {
-                if (AstralFire && !ActionManager.ActionReady(ActionType.Spell, MySpells.Manafont.ID) && ((Character)Core.Me).CurrentMana < FireCost && ActionManager.ActionReady(ActionType.Spell, MySpells.Flare.ID) && await MySpells.Transpose.Cast(null, 0))
+                if (AstralFire && !ActionManager.ActionReady(ActionType.Spell, MySpells.Manafont.ID) && Core.Me.CurrentMana < FireCost && ActionManager.ActionReady(ActionType.Spell, MySpells.Flare.ID) && await MySpells.Transpose.Cast(null, 0))
                 {
                     return await Coroutine.Wait(3000, () => UmbralIce);
                 }
             }
-            else if (AstralFire && ((Character)Core.Player).CurrentMana < FireCost * 2 && (!ActionManager.HasSpell(MySpells.BlizzardIII.ID) || ((Character)Core.Player).CurrentMana < BlizzardIIICost) && await MySpells.Transpose.Cast(null, 0))
+            else if (AstralFire && Core.Player.CurrentMana < FireCost * 2 && (!ActionManager.HasSpell(MySpells.BlizzardIII.ID) || Core.Player.CurrentMana < BlizzardIIICost) && await MySpells.Transpose.Cast(null, 0))
             {
                 return await Coroutine.Wait(3000, () => UmbralIce);
             }
@@ -413,12 +413,12 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> Manafont()
         {
-            if (BlackMageSettings.Manafont && AstralFire && ((Character)Core.Me).CurrentMana < FireCost)
+            if (BlackMageSettings.Manafont && AstralFire && Core.Me.CurrentMana < FireCost)
             {
-                uint oldCurrentMana = ((Character)Core.Me).CurrentMana;
+                uint oldCurrentMana = Core.Me.CurrentMana;
                 if (await MySpells.Manafont.Cast(null, 1000))
                 {
-                    return await Coroutine.Wait(3000, () => ((Character)Core.Me).CurrentMana > oldCurrentMana);
+                    return await Coroutine.Wait(3000, () => Core.Me.CurrentMana > oldCurrentMana);
                 }
             }
             return false;
@@ -431,7 +431,7 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> Sharpcast()
         {
-            if (BlackMageSettings.Sharpcast && !((Character)Core.Player).HasAura("Firestarter") && AstralFire && ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds >= 9000 && ActionResourceManager.BlackMage.UmbralHearts > 0)
+            if (BlackMageSettings.Sharpcast && !Core.Player.HasAura("Firestarter") && AstralFire && ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds >= 9000 && ActionResourceManager.BlackMage.UmbralHearts > 0)
             {
                 return await MySpells.Sharpcast.Cast(null, 0);
             }
@@ -460,14 +460,14 @@ namespace MelmeVan.Rotations
         {
             if (Helpers.EnemiesNearTarget(MySpells.Triplecast.ID, AoECount, 5f))
             {
-                if (BlackMageSettings.Triplecast && ActionResourceManager.BlackMage.AstralStacks == 3 && ((Character)Core.Player).CurrentMana > FireCost && !((Character)Core.Me).HasAura(MySpells.Role.Swiftcast.Name) && await MySpells.Triplecast.Cast(null, 0))
+                if (BlackMageSettings.Triplecast && ActionResourceManager.BlackMage.AstralStacks == 3 && Core.Player.CurrentMana > FireCost && !Core.Me.HasAura(MySpells.Role.Swiftcast.Name) && await MySpells.Triplecast.Cast(null, 0))
                 {
                     return true;
                 }
             }
-            else if (BlackMageSettings.Triplecast && ActionResourceManager.BlackMage.AstralStacks == 3 && UseTriplecast && ActionManager.LastSpell.Name == MySpells.FireIII.Name && (((Character)Core.Player).CurrentManaPercent > 90 || ActionResourceManager.BlackMage.UmbralHearts == 3) && await MySpells.Triplecast.Cast(null, 0))
+            else if (BlackMageSettings.Triplecast && ActionResourceManager.BlackMage.AstralStacks == 3 && UseTriplecast && ActionManager.LastSpell.Name == MySpells.FireIII.Name && (Core.Player.CurrentManaPercent > 90 || ActionResourceManager.BlackMage.UmbralHearts == 3) && await MySpells.Triplecast.Cast(null, 0))
             {
-                await Coroutine.Wait(3000, () => ((Character)Core.Player).HasAura(MySpells.Triplecast.Name));
+                await Coroutine.Wait(3000, () => Core.Player.HasAura(MySpells.Triplecast.Name));
             }
             return false;
         }
@@ -479,14 +479,14 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> LucidDreaming()
         {
-            return BlackMageSettings.LucidDreaming && ((Character)Core.Player).CurrentManaPercent < BlackMageSettings.LucidDreamingPct && await MySpells.Role.LucidDreaming.Cast(null, 1000);
+            return BlackMageSettings.LucidDreaming && Core.Player.CurrentManaPercent < BlackMageSettings.LucidDreamingPct && await MySpells.Role.LucidDreaming.Cast(null, 1000);
         }
 
         private async Task<bool> Swiftcast()
         {
-            if (BlackMageSettings.Swiftcast && AstralFire && !ActionManager.ActionReady(ActionType.Spell, MySpells.Triplecast.ID) && (ActionResourceManager.BlackMage.StackTimer.TotalSeconds > 9 || ((Character)Core.Player).CurrentMana < FireCost * 2) && !RecentTriplecast && await MySpells.Role.Swiftcast.Cast(null, 0))
+            if (BlackMageSettings.Swiftcast && AstralFire && !ActionManager.ActionReady(ActionType.Spell, MySpells.Triplecast.ID) && (ActionResourceManager.BlackMage.StackTimer.TotalSeconds > 9 || Core.Player.CurrentMana < FireCost * 2) && !RecentTriplecast && await MySpells.Role.Swiftcast.Cast(null, 0))
             {
-                await Coroutine.Wait(3000, () => ((Character)Core.Player).HasAura(MySpells.Role.Swiftcast.Name));
+                await Coroutine.Wait(3000, () => Core.Player.HasAura(MySpells.Role.Swiftcast.Name));
             }
             return false;
         }
@@ -507,7 +507,7 @@ namespace MelmeVan.Rotations
         {
             get
             {
-                if (ActionResourceManager.BlackMage.AstralStacks != 3 || ((Character)Core.Player).ClassLevel < 72)
+                if (ActionResourceManager.BlackMage.AstralStacks != 3 || Core.Player.ClassLevel < 72)
                 {
                     if (ActionResourceManager.BlackMage.AstralStacks > 1)
                     {
@@ -527,7 +527,7 @@ namespace MelmeVan.Rotations
         {
             get
             {
-                if(((Character)Core.Player).ClassLevel >= 64)
+                if(Core.Player.ClassLevel >= 64)
                 {
                     return "Caustic Bite";
                 }
@@ -547,7 +547,7 @@ namespace MelmeVan.Rotations
 
         private static bool RecentConvert =>Spell.RecentSpell.Keys.Any((string rs) => rs.Contains("Convert"));
 
-        private static bool RecentTriplecast => ((Character)Core.Player).HasAura(1211) || Zero.LastSpell.ID == MySpells.Triplecast.ID;
+        private static bool RecentTriplecast => Core.Player.HasAura(1211) || Zero.LastSpell.ID == MySpells.Triplecast.ID;
 
         private static bool AstralFire => ActionResourceManager.BlackMage.AstralStacks > 0;
 
@@ -557,7 +557,7 @@ namespace MelmeVan.Rotations
         {
             get
             {
-                return !((Character)Core.Me).HasAura(MySpells.Role.Swiftcast.Name) && ActionResourceManager.BlackMage.Enochian;
+                return !Core.Me.HasAura(MySpells.Role.Swiftcast.Name) && ActionResourceManager.BlackMage.Enochian;
             }
         }
 
