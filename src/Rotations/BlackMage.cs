@@ -197,9 +197,9 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> Despair()
         {
-            if (ActionResourceManager.BlackMage.Enochian && ActionResourceManager.BlackMage.AstralStacks == 3 && ActionResourceManager.BlackMage.UmbralHearts == 0 && (Core.Player.CurrentMana < FireCost * 3 || StaUse))
+            if (ActionResourceManager.BlackMage.Enochian && ActionResourceManager.BlackMage.AstralStacks == 3 && ActionResourceManager.BlackMage.UmbralHearts == 0 && (Core.Player.CurrentMana < FireCost * 3 || StackTimerLow))
             {
-                if (UseSwiftcast && ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds > 3000 && StaOvertime > 1500 && Core.Player.CurrentMana >= FireCost * 3)
+                if (UseSwiftcast && ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds > 3000 && StackTimeAfterFireIV > 1500 && Core.Player.CurrentMana >= FireCost * 3)
                 {
                     return false;
                 }
@@ -347,10 +347,10 @@ namespace MelmeVan.Rotations
             {
                 if (BlackMageSettings.Manafont && ActionManager.HasSpell(MySpells.Flare.ID) && Core.Me.CurrentMana < FireCost)
                 {
-                    uint oidcm = Core.Me.CurrentMana;
+                    uint oldCurrentMana = Core.Me.CurrentMana;
                     if (await MySpells.Manafont.Cast(null, 0))
                     {
-                        await Coroutine.Wait(3000, () => Core.Me.CurrentMana > oidcm);
+                        await Coroutine.Wait(3000, () => Core.Me.CurrentMana > oldCurrentMana);
                     }
                 }
                 if (BlackMageSettings.Swiftcast && Core.Me.CurrentMana > FireCost && !RecentTriplecast && await MySpells.Role.Swiftcast.Cast(null, 0))
@@ -561,7 +561,7 @@ namespace MelmeVan.Rotations
             }
         }
 
-        private static bool StaUse
+        private static bool StackTimerLow
         {
             get
             {
@@ -569,7 +569,7 @@ namespace MelmeVan.Rotations
             }
         }
 
-        private static double StaOvertime => ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds - DataManager.GetSpellData(MySpells.FireIV.ID).AdjustedCastTime.TotalMilliseconds;
+        private static double StackTimeAfterFireIV => ActionResourceManager.BlackMage.StackTimer.TotalMilliseconds - DataManager.GetSpellData(MySpells.FireIV.ID).AdjustedCastTime.TotalMilliseconds;
 
         private bool UseSwiftcast
         {
