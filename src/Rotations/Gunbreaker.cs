@@ -82,15 +82,15 @@ namespace MelmeVan.Rotations
             {
                 // The gauge is read before the cast so the wait below can detect that it has
                 // risen.
-                var oldct = ActionResourceManager.Gunbreaker.Cartridge;
+                var oldCartridge = ActionResourceManager.Gunbreaker.Cartridge;
                 if (await MySpells.SolidBarrel.Cast())
                 {
                     // Waits up to 1000 ms for the gauge to rise above the snapshot, so the next
-                    // tick does not act on a stale count. For example, with oldct 1 the wait
+                    // tick does not act on a stale count. For example, with oldCartridge 1 the wait
                     // succeeds once the gauge reads 2. If the gauge does not rise in time, this
                     // returns false even though the cast happened, and the selector moves on to
                     // later nodes.
-                    return await Coroutine.Wait(1000, () => ActionResourceManager.Gunbreaker.Cartridge > oldct);
+                    return await Coroutine.Wait(1000, () => ActionResourceManager.Gunbreaker.Cartridge > oldCartridge);
                 }
             }
             return false;
