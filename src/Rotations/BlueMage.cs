@@ -369,10 +369,6 @@ namespace MelmeVan.Rotations
         /// </summary>
         private async Task<bool> MindBlast()
         {
-            if (Zero.Settings.CustomAoE)
-            {
-                int power = Zero.Settings.CustomAoECount;
-            }
             if (BlueMageSettings.MindBlast)
             {
                 if (await MySpells.MindBlast.Cast())
@@ -386,10 +382,6 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> TonzeWeight()
         {
-            if (Zero.Settings.CustomAoE)
-            {
-                int power = Zero.Settings.CustomAoECount;
-            }
             if (BlueMageSettings.TonzeWeight)
             {
                 if (await MySpells.TonzeWeight.Cast())
@@ -403,10 +395,6 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> HighVoltage()
         {
-            if (Zero.Settings.CustomAoE)
-            {
-                int power = Zero.Settings.CustomAoECount;
-            }
             if (BlueMageSettings.HighVoltage)
             {
                 if (await MySpells.HighVoltage.Cast())
@@ -420,10 +408,6 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> FlyingFrenzy()
         {
-            if (Zero.Settings.CustomAoE)
-            {
-                int power = Zero.Settings.CustomAoECount;
-            }
             if (BlueMageSettings.FlyingFrenzy)
             {
                 if (await MySpells.FlyingFrenzy.Cast())
@@ -437,10 +421,6 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> Plaincracker()
         {
-            if (Zero.Settings.CustomAoE)
-            {
-                int power = Zero.Settings.CustomAoECount;
-            }
             if (BlueMageSettings.Plaincracker)
             {
                 if (await MySpells.Plaincracker.Cast())
@@ -454,10 +434,6 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> AcornBomb()
         {
-            if (Zero.Settings.CustomAoE)
-            {
-                int power = Zero.Settings.CustomAoECount;
-            }
             if (BlueMageSettings.AcornBomb)
             {
                 if (await MySpells.AcornBomb.Cast())
@@ -471,10 +447,6 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> Needles()
         {
-            if (Zero.Settings.CustomAoE)
-            {
-                int power = Zero.Settings.CustomAoECount;
-            }
             if (BlueMageSettings.Needles)
             {
                 if (await MySpells.Needles.Cast())
@@ -488,10 +460,6 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> TheRamsVoice()
         {
-            if (Zero.Settings.CustomAoE)
-            {
-                int power = Zero.Settings.CustomAoECount;
-            }
             if (BlueMageSettings.TheRamsVoice)
             {
                 if (await MySpells.TheRamsVoice.Cast())
@@ -505,10 +473,6 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> TheDragonsVoice()
         {
-            if (Zero.Settings.CustomAoE)
-            {
-                int power = Zero.Settings.CustomAoECount;
-            }
             if (BlueMageSettings.TheDragonsVoice)
             {
                 if (await MySpells.TheDragonsVoice.Cast())
@@ -522,10 +486,6 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> FireAngon()
         {
-            if (Zero.Settings.CustomAoE)
-            {
-                int power = Zero.Settings.CustomAoECount;
-            }
             if (BlueMageSettings.FireAngon)
             {
                 if (await MySpells.FireAngon.Cast())
@@ -539,10 +499,6 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> Eruption()
         {
-            if (Zero.Settings.CustomAoE)
-            {
-                int power = Zero.Settings.CustomAoECount;
-            }
             if (BlueMageSettings.Eruption)
             {
                 if (await MySpells.Eruption.Cast())
@@ -556,10 +512,6 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> ShockStrike()
         {
-            if (Zero.Settings.CustomAoE)
-            {
-                int power = Zero.Settings.CustomAoECount;
-            }
             if (BlueMageSettings.ShockStrike)
             {
                 if (await MySpells.ShockStrike.Cast())
@@ -573,10 +525,6 @@ namespace MelmeVan.Rotations
 
         private async Task<bool> GlassDance()
         {
-            if (Zero.Settings.CustomAoE)
-            {
-                int power = Zero.Settings.CustomAoECount;
-            }
             if (BlueMageSettings.GlassDance)
             {
                 if (await MySpells.GlassDance.Cast())
