@@ -228,13 +228,13 @@ namespace MelmeVan.ViewModels.Openers
 
         private void OpenerImport()
         {
-            OpenFileDialog opf = new OpenFileDialog();
-            opf.CheckFileExists = true;
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.CheckFileExists = true;
             // The file is read only when the dialog returns OK and the chosen name is not blank.
             // Its entries are appended in file order.
-            if (opf.ShowDialog() == DialogResult.OK && opf.FileName.Trim() != string.Empty)
+            if (openFileDialog.ShowDialog() == DialogResult.OK && openFileDialog.FileName.Trim() != string.Empty)
             {
-                using (StreamReader reader = new StreamReader(opf.FileName))
+                using (StreamReader reader = new StreamReader(openFileDialog.FileName))
                 {
                     var opener = JsonConvert.DeserializeObject<ThreadSafeObservableCollection<OpenerSpellInfo>>(reader.ReadToEnd());
                     if (opener == null)
@@ -257,18 +257,18 @@ namespace MelmeVan.ViewModels.Openers
 
         public void OpenerExport()
         {
-            SaveFileDialog sf = new SaveFileDialog();
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
             // The filter and AddExtension make a name typed without an extension end in .json.
-            sf.Filter = "Json (*.json)|*.json";
-            sf.DefaultExt = "json";
-            sf.AddExtension = true;
-            sf.ShowDialog();
+            saveFileDialog.Filter = "Json (*.json)|*.json";
+            saveFileDialog.DefaultExt = "json";
+            saveFileDialog.AddExtension = true;
+            saveFileDialog.ShowDialog();
             // Whether anything is written depends on FileName being non-empty. The JSON has the
             // same indented form that SaveOpener writes, so an exported file can be imported
             // again.
-            if (!string.IsNullOrEmpty(sf.FileName))
+            if (!string.IsNullOrEmpty(saveFileDialog.FileName))
             {
-                string exportFile = sf.FileName;
+                string exportFile = saveFileDialog.FileName;
                 string json = JsonConvert.SerializeObject(GuiOpenerList, Formatting.Indented);
                 File.WriteAllText(exportFile, json);
             }

@@ -224,13 +224,13 @@ namespace MelmeVan.ViewModels.Openers
 
         private void OpenerImport()
         {
-            OpenFileDialog opf = new OpenFileDialog();
-            opf.CheckFileExists = true;
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.CheckFileExists = true;
             // Only an OK result with a non-blank file name leads to a read. The imported entries
             // are appended in the order they appear in the file.
-            if (opf.ShowDialog() == DialogResult.OK && opf.FileName.Trim() != string.Empty)
+            if (openFileDialog.ShowDialog() == DialogResult.OK && openFileDialog.FileName.Trim() != string.Empty)
             {
-                using (StreamReader reader = new StreamReader(opf.FileName))
+                using (StreamReader reader = new StreamReader(openFileDialog.FileName))
                 {
                     var opener = JsonConvert.DeserializeObject<ThreadSafeObservableCollection<OpenerSpellInfo>>(reader.ReadToEnd());
                     if (opener == null)
@@ -253,17 +253,17 @@ namespace MelmeVan.ViewModels.Openers
 
         public void OpenerExport()
         {
-            SaveFileDialog sf = new SaveFileDialog();
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
             // With this filter and AddExtension on, a bare name gets the .json extension.
-            sf.Filter = "Json (*.json)|*.json";
-            sf.DefaultExt = "json";
-            sf.AddExtension = true;
-            sf.ShowDialog();
+            saveFileDialog.Filter = "Json (*.json)|*.json";
+            saveFileDialog.DefaultExt = "json";
+            saveFileDialog.AddExtension = true;
+            saveFileDialog.ShowDialog();
             // A non-empty FileName decides whether anything is written. The output has the same
             // format as the saved file, so it can be imported again.
-            if (!string.IsNullOrEmpty(sf.FileName))
+            if (!string.IsNullOrEmpty(saveFileDialog.FileName))
             {
-                string exportFile = sf.FileName;
+                string exportFile = saveFileDialog.FileName;
                 string json = JsonConvert.SerializeObject(GuiOpenerList, Formatting.Indented);
                 File.WriteAllText(exportFile, json);
             }
