@@ -150,10 +150,10 @@ namespace MelmeVan.ViewModels.Openers
                 string result = null;
                 // Reads the embedded default opener JSON as text from the assembly's manifest
                 // resources.
-                using (Stream strm = asm.GetManifestResourceStream("MelmeVan.Resources.Opener.json"))
+                using (Stream stream = asm.GetManifestResourceStream("MelmeVan.Resources.Opener.json"))
                 {
-                    if (strm != null)
-                        using (var reader = new StreamReader(strm))
+                    if (stream != null)
+                        using (var reader = new StreamReader(stream))
                         {
                             result = reader.ReadToEnd();
                         }
@@ -173,9 +173,9 @@ namespace MelmeVan.ViewModels.Openers
             // its getter first, so the list is loaded and the folder created before the file is
             // written.
             string FILE = JsonSettings.CharacterSettingsDirectory + "/MelmeVan/Openers/MachinistOpener.json";
-            var structureForJson = JsonConvert.SerializeObject(GuiOpenerList, Formatting.Indented);
+            var json = JsonConvert.SerializeObject(GuiOpenerList, Formatting.Indented);
 
-            File.WriteAllText(FILE, structureForJson);
+            File.WriteAllText(FILE, json);
         }
 
         private void AddOpener(Action spell)
@@ -257,9 +257,9 @@ namespace MelmeVan.ViewModels.Openers
                 var filePath = dialog.FileName;
                 // Writes the same indented JSON that SaveOpener produces, but only to the chosen
                 // path; the character's own opener file is not touched.
-                var structureForJson = JsonConvert.SerializeObject(GuiOpenerList, Formatting.Indented);
+                var json = JsonConvert.SerializeObject(GuiOpenerList, Formatting.Indented);
 
-                File.WriteAllText(filePath, structureForJson);
+                File.WriteAllText(filePath, json);
             }
         }
 

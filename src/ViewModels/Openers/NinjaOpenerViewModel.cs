@@ -167,10 +167,10 @@ namespace MelmeVan.ViewModels.Openers
                 string result = null;
                 // Loads the default from the same embedded resource name that the Machinist view
                 // model uses, so both jobs start from one default.
-                using (Stream strm = asm.GetManifestResourceStream("MelmeVan.Resources.Opener.json"))
+                using (Stream stream = asm.GetManifestResourceStream("MelmeVan.Resources.Opener.json"))
                 {
-                    if (strm != null)
-                        using (var reader = new StreamReader(strm))
+                    if (stream != null)
+                        using (var reader = new StreamReader(stream))
                         {
                             result = reader.ReadToEnd();
                         }
@@ -189,9 +189,9 @@ namespace MelmeVan.ViewModels.Openers
             // Same file that GetInitialOpenerList reads. Passing GuiOpenerList to the serializer
             // runs its getter first, so the list is loaded and the folder exists before the write.
             string FILE = JsonSettings.CharacterSettingsDirectory + "/MelmeVan/Openers/NinjaOpener.json";
-            var structureForJson = JsonConvert.SerializeObject(GuiOpenerList, Formatting.Indented);
+            var json = JsonConvert.SerializeObject(GuiOpenerList, Formatting.Indented);
 
-            File.WriteAllText(FILE, structureForJson);
+            File.WriteAllText(FILE, json);
         }
 
         private void AddOpener(Action spell)
@@ -272,9 +272,9 @@ namespace MelmeVan.ViewModels.Openers
                 var filePath = dialog.FileName;
                 // Only the chosen export path is written; the character's NinjaOpener.json is left
                 // as it is.
-                var structureForJson = JsonConvert.SerializeObject(GuiOpenerList, Formatting.Indented);
+                var json = JsonConvert.SerializeObject(GuiOpenerList, Formatting.Indented);
 
-                File.WriteAllText(filePath, structureForJson);
+                File.WriteAllText(filePath, json);
             }
         }
 
