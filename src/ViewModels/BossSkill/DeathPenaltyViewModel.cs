@@ -82,7 +82,7 @@ public class DeathPenaltyViewModel : INotifyPropertyChanged
     {
         // The first read copies the saved or default entries into a new collection and caches it,
         // so later reads never go back to the file.
-        get => _bigDamagelist ??= new ThreadSafeObservableCollection<BossSpellInfo>(GetBigDamagelistList);
+        get => _bigDamagelist ??= new ThreadSafeObservableCollection<BossSpellInfo>(GetInitialBigDamagelist);
 
         set
         {
@@ -116,7 +116,7 @@ public class DeathPenaltyViewModel : INotifyPropertyChanged
     /// list of <see cref="DefaultBigDamage"/> that is defined within
     /// the plugin's resource files.
     /// </summary>
-    private static IEnumerable<BossSpellInfo> GetBigDamagelistList
+    private static IEnumerable<BossSpellInfo> GetInitialBigDamagelist
     {
         get
         {
@@ -177,7 +177,7 @@ public class DeathPenaltyViewModel : INotifyPropertyChanged
     /// </summary>
     public void SaveSpell()
     {
-        // Has to stay equal to the path read by GetBigDamagelistList, otherwise saved edits are
+        // Has to stay equal to the path read by GetInitialBigDamagelist, otherwise saved edits are
         // not found on the next load.
         var storageFile = JsonSettings.CharacterSettingsDirectory + @"/MelmeVan/BossSkill/DeathPenalty.json";
         // Reading BigDamagelist before the write forces the first load if needed, which creates
