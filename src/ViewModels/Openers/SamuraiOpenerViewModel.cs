@@ -289,17 +289,17 @@ namespace MelmeVan.ViewModels.Openers
             get
             {
                 Pulsator.Pulse(PulseFlags.All);
-                List<Action> spellIds = new List<Action>();
+                List<Action> spells = new List<Action>();
 
                 foreach (var r in DataManager.SpellCache.Values
                     .Where(r => r.Job == ClassJobType.Samurai && !r.IsPvP)
                     .OrderBy(r => r.LevelAcquired))
                 {
                     Action spellInfo = new Action(r.Id, r.LocalizedName);
-                    spellIds.Add(spellInfo);
+                    spells.Add(spellInfo);
                 }
 
-                return spellIds;
+                return spells;
             }
         }
 

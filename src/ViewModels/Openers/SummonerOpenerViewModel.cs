@@ -289,20 +289,20 @@ namespace MelmeVan.ViewModels.Openers
             get
             {
                 Pulsator.Pulse(PulseFlags.All);
-                List<Action> spellIds = new List<Action>();
-                var arcanist = new Action(7561, "即刻咏唱");
+                List<Action> spells = new List<Action>();
+                var swiftcast = new Action(7561, "即刻咏唱");
 
-                spellIds.Add(arcanist);
+                spells.Add(swiftcast);
 
                 foreach (var r in DataManager.SpellsWithJobsCache.Values
                     .Where(r => (r.Job == ClassJobType.Summoner || r.Job == ClassJobType.Arcanist) && !r.IsPvP)
                     .OrderBy(r => r.LevelAcquired))
                 {     
                     Action spellInfo = new Action(r.Id, r.LocalizedName);
-                    spellIds.Add(spellInfo);
+                    spells.Add(spellInfo);
                 }
 
-                return spellIds;
+                return spells;
             }
         }
 
