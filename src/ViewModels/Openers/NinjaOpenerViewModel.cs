@@ -147,8 +147,7 @@ namespace MelmeVan.ViewModels.Openers
                 // false, the same as the hand-listed ones.
                 foreach (var spell in query.OrderBy(r => r.LevelAcquired))
                 {
-                    var aid = new Action(spell.Id, spell.LocalizedName, false, false);
-                    spells.Add(aid);
+                    spells.Add(new Action(spell.Id, spell.LocalizedName, false, false));
                 }
                 return spells;
             }

@@ -295,8 +295,7 @@ namespace MelmeVan.ViewModels.Openers
                     .Where(r => r.Job == ClassJobType.Samurai && !r.IsPvP)
                     .OrderBy(r => r.LevelAcquired))
                 {
-                    Action spellInfo = new Action(r.Id, r.LocalizedName);
-                    spells.Add(spellInfo);
+                    spells.Add(new Action(r.Id, r.LocalizedName));
                 }
 
                 return spells;

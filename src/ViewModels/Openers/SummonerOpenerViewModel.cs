@@ -298,8 +298,7 @@ namespace MelmeVan.ViewModels.Openers
                     .Where(r => (r.Job == ClassJobType.Summoner || r.Job == ClassJobType.Arcanist) && !r.IsPvP)
                     .OrderBy(r => r.LevelAcquired))
                 {     
-                    Action spellInfo = new Action(r.Id, r.LocalizedName);
-                    spells.Add(spellInfo);
+                    spells.Add(new Action(r.Id, r.LocalizedName));
                 }
 
                 return spells;
