@@ -352,7 +352,7 @@ public class AoeViewModel : INotifyPropertyChanged
     #region INotifyPropertyChanged
 
     /// <summary>
-    /// Raised only by the ContinuousAoeDamageList setter; command edits change the collection's
+    /// Raised only by the AoeDamageList setter; command edits change the collection's
     /// contents, not this property.
     /// </summary>
     public event PropertyChangedEventHandler PropertyChanged;
